@@ -1,0 +1,8 @@
+namespace Windows.Win32.Graphics.GdiPlus;
+
+[global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.151+58e949951d.RR")]
+internal enum FillMode : int
+{
+    FillModeAlternate = 0,
+    FillModeWinding = 1,
+}

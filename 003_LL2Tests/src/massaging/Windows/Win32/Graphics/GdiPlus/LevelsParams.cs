@@ -1,0 +1,9 @@
+namespace Windows.Win32.Graphics.GdiPlus;
+
+[global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.151+58e949951d.RR")]
+internal struct LevelsParams
+{
+    internal int highlight;
+    internal int midtone;
+    internal int shadow;
+}

@@ -1,0 +1,233 @@
+using MELROFEN.Client.Request;
+using MELROFEN.Client.Response;
+using MELROFEN.Shared.ClubCollect.Request;
+using MELROFEN.Shared.ClubCollect.Response;
+using Newtonsoft.Json;
+using System;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace MELROFEN.Client
+{
+    /// <summary>
+    /// API-Client für Vereinsbeitragsabgleich API
+    /// </summary>
+    [ComVisible(false)]
+    public class ClubCollectApiClient : BaseHttpClient
+    {
+        public string ApiToken { get; set; }
+
+
+        public async Task<AuthenticateResponse> AuthenticateAsync(string username, string apikey)
+        {
+            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            var request = new AuthenticateRequest
+            {
+                Username = username,
+                ApiKey = apikey
+            };
+
+            var content = new StringContent(JsonConvert.SerializeObject(request), Encoding.UTF8, "application/json");
+            using (var response = await Client.PostAsync("api/apiusers/authenticate", content))
+            {
+                if (response.IsSuccessStatusCode)
+                {
+                    var readAsStringAsync = await response.Content.ReadAsStringAsync();
+                    var reqresponse = JsonConvert.DeserializeObject<AuthenticateResponse>(readAsStringAsync);
+                    reqresponse.StatusCode = (int)response.StatusCode;
+
+                    //check if result contains crucial parts from response
+                    if (!String.IsNullOrEmpty(reqresponse.Token) && !String.IsNullOrEmpty(reqresponse.CompanyID))
+                    {
+                        reqresponse.Success = true;
+                    }
+                    else
+                    {
+                        reqresponse.Success = false;
+                    }
+
+                    return reqresponse;
+                }
+                return new AuthenticateResponse() { StatusCode = (int)response.StatusCode, Success = false };
+            }
+        }
+
+        /// <summary>
+        /// Gibt die Companydaten des eingeloggten Vereins zurück
+        /// </summary>
+        /// <returns></returns>
+        public async Task<CompanyGetResponse> GetCompanyAsync()
+        {
+            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            string route = "api/clubcollect/company";
+
+            if (ApiToken == null)
+            {
+                throw new Exception("Api Key must not be empty");
+            }
+
+            Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
+            using (var response = await Client.GetAsync(route))
+            {
+                if (response.IsSuccessStatusCode)
+                {
+                    var readAsStringAsync = await response.Content.ReadAsStringAsync();
+                    return JsonConvert.DeserializeObject<CompanyGetResponse>(readAsStringAsync);
+                }
+                return null;
+            }         
+        }
+
+
+
+        /// <summary>
+        /// Gibt einen Import im Systen zurück. Sollte die ImportID null oder String Empty sein wird ein Importfehler zurückgegeben.
+        /// </summary>
+        /// <param name="importId">ImportID eines vorhandenen Imports</param>
+        /// <returns><see cref="ImportGetResponse"/></returns>
+        public async Task<ImportGetResponse> GetImportAsync(string importId)
+        {
+            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            string route = $"api/clubcollect/import/{importId}";
+
+            if (ApiToken == null)
+            {
+                throw new Exception("Api Key must not be empty");
+            }
+
+            Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
+            using (var response = await Client.GetAsync(route))
+            {
+                if (response.IsSuccessStatusCode)
+                {
+                    var readAsStringAsync = await response.Content.ReadAsStringAsync();
+                    return JsonConvert.DeserializeObject<ImportGetResponse>(readAsStringAsync);
+
+                }
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Erlaubt einen neuen Import einzustellen
+        /// </summary>
+        /// <param name="newimport"></param>
+        /// <returns></returns>
+        public async Task<ImportPostResponse> PostImportAsync(ImportPostRequest newimport)
+        {
+            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            string route = $"api/clubcollect/import";
+
+            if (ApiToken == null)
+            {
+                throw new Exception("Api Key must not be empty");
+            }
+
+            var httpContent = new StringContent(JsonConvert.SerializeObject(newimport), Encoding.UTF8, "application/json");
+
+            Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
+            using (var res = await Client.PostAsync(route, httpContent).ConfigureAwait(false))
+            {
+                if (res.IsSuccessStatusCode)
+                {
+                    var readAsStringAsync = await res.Content.ReadAsStringAsync();
+                    return JsonConvert.DeserializeObject<ImportPostResponse>(readAsStringAsync);
+
+                }
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Entferne einen Import mit ImportId
+        /// </summary>
+        /// <param name="importId"></param>
+        /// <returns></returns>
+        public async Task<HttpResponseMessage> DeleteImportAsync(string importId)
+        {
+            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            string route = $"api/clubcollect/import?importid={importId}";
+
+            if (ApiToken == null)
+            {
+                throw new Exception("Api Key must not be empty");
+            }
+
+            Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
+            using (var response = await Client.DeleteAsync(route))
+            {
+
+                return response;
+            }
+
+        }
+
+
+        /// <summary>
+        /// Gibt eine Rechnung im System zurück. Sollte die Rechnungsid null oder String Empty sein wird ein Rechnungsfehler zurückgegeben.
+        /// </summary>
+        /// <param name="invoiceId">Rechnungsid eines vorhandenen Imports</param>
+        /// <returns></returns>
+        public async Task<InvoiceGetResponse> GetInvoiceAsync(string invoiceId)
+        {
+            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            string route = $"api/clubcollect/invoice/{invoiceId}";
+
+            if (ApiToken == null)
+            {
+                throw new Exception("Api Key must not be empty");
+            }
+
+
+            Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
+            using (var response = await Client.GetAsync(route))
+            {
+                if (response.IsSuccessStatusCode)
+                {
+                    var readAsStringAsync = await response.Content.ReadAsStringAsync();
+                    return JsonConvert.DeserializeObject<InvoiceGetResponse>(readAsStringAsync);
+
+                }
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Erlaubt eine neue Rechnung anzulegen
+        /// </summary>
+        /// <param name="newinvoice"></param>
+        /// <returns></returns>
+        public async Task<InvoicePostResponse> PostInvoiceAsync(InvoicePostRequest newinvoice)
+        {
+            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            string route = $"api/clubcollect/invoice";
+
+            if (ApiToken == null)
+            {
+                throw new Exception("Api Key must not be empty");
+            }
+
+            var httpContent = new StringContent(JsonConvert.SerializeObject(newinvoice), Encoding.UTF8, "application/json");
+
+            Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
+            using (var res = await Client.PostAsync(route, httpContent).ConfigureAwait(false))
+            {
+                if (res.IsSuccessStatusCode)
+                {
+                    var readAsStringAsync = await res.Content.ReadAsStringAsync();
+                    return JsonConvert.DeserializeObject<InvoicePostResponse>(readAsStringAsync);
+
+                }
+                return null;
+            }
+        }
+    }
+}

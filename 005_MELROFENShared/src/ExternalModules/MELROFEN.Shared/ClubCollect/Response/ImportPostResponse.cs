@@ -1,0 +1,6 @@
+namespace MELROFEN.Shared.ClubCollect.Response
+{
+    public class ImportPostResponse : ImportGetResponse
+    {
+    }
+}
