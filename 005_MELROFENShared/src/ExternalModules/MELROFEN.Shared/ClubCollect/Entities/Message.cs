@@ -1,0 +1,6 @@
+namespace MELROFEN.Shared.ClubCollect.Entities
+{
+    public class Message
+    {
+    }
+}

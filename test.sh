@@ -1,0 +1,35 @@
+#!/usr/bin/env bash
+# Builds every part and runs all tests, starting and stopping the servers the tests need.
+set -uo pipefail
+cd "$(dirname "$0")"
+ROOT=$PWD
+LOGS=$(mktemp -d)
+PIDS=()
+stop_servers() { for p in "${PIDS[@]}"; do kill "$p" 2>/dev/null; done; wait 2>/dev/null; }
+trap stop_servers EXIT
+
+# serve NAME PORT COMMAND...: starts a server in the background and waits until its port answers.
+serve() {
+  local name=$1 port=$2; shift 2
+  "$@" >"$LOGS/$name.log" 2>&1 &
+  PIDS+=($!)
+  for _ in $(seq 1 100); do
+    (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && return 0
+    sleep 0.2
+  done
+  echo "$name did not start on port $port:"; cat "$LOGS/$name.log"; exit 1
+}
+
+dotnet build Program.sln -c Release -nologo -v q || exit 1
+
+XUNIT=${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+fail=0
+for dll in tests/*/bin/Release/net48/*.Tests.dll; do
+  [ -e "$dll" ] || continue
+  xvfb-run -a mono "$XUNIT" "$dll" -noappdomain || fail=1
+done
+for proj in tests/*/*.csproj; do
+  [ -e "$proj" ] && grep -q "<TargetFramework>net10.0" "$proj" || continue
+  dotnet test "$proj" -c Release --no-build -nologo || fail=1
+done
+exit $fail
