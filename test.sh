@@ -22,6 +22,12 @@ serve() {
 
 dotnet build Program.sln -c Release -nologo -v q || exit 1
 
+# Stand-in of the maker's web API (004).
+export MELROFEN_API_URL=http://127.0.0.1:18404/
+serve clubsuite-api 18404 python3 stubs/ClubSuiteApi/clubsuite_api.py --port 18404 --user kasse --apikey geheim-4711 \
+  --company '{"company_id":"4711","name":"TSV Musterstadt e.V.","currency":"EUR","locale":"de","country_code":"DE"}' \
+  --recent-version 5.3.0 --update-info 'Version 5.3.0: Änderungen für Vereine'
+
 XUNIT=${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 fail=0
 for dll in tests/*/bin/Release/net48/*.Tests.dll; do

@@ -23,7 +23,7 @@ namespace MELROFEN.Client
 
         public async Task<AuthenticateResponse> AuthenticateAsync(string username, string apikey)
         {
-            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             var request = new AuthenticateRequest
             {
                 Username = username,
@@ -61,7 +61,7 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<CompanyGetResponse> GetCompanyAsync()
         {
-            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = "api/clubcollect/company";
 
             if (ApiToken == null)
@@ -91,7 +91,7 @@ namespace MELROFEN.Client
         /// <returns><see cref="ImportGetResponse"/></returns>
         public async Task<ImportGetResponse> GetImportAsync(string importId)
         {
-            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = $"api/clubcollect/import/{importId}";
 
             if (ApiToken == null)
@@ -120,7 +120,7 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<ImportPostResponse> PostImportAsync(ImportPostRequest newimport)
         {
-            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = $"api/clubcollect/import";
 
             if (ApiToken == null)
@@ -151,7 +151,7 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<HttpResponseMessage> DeleteImportAsync(string importId)
         {
-            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = $"api/clubcollect/import?importid={importId}";
 
             if (ApiToken == null)
@@ -176,7 +176,7 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<InvoiceGetResponse> GetInvoiceAsync(string invoiceId)
         {
-            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = $"api/clubcollect/invoice/{invoiceId}";
 
             if (ApiToken == null)
@@ -206,7 +206,7 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<InvoicePostResponse> PostInvoiceAsync(InvoicePostRequest newinvoice)
         {
-            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = $"api/clubcollect/invoice";
 
             if (ApiToken == null)

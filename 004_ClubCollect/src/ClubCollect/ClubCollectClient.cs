@@ -1,7 +1,6 @@
 using MELROFEN.Client.ClubCollectCOM;
 using MELROFEN.Client.COM;
 using MELROFEN.Client.Response;
-using MELROFEN.Shared.ClubCollect;
 using MELROFEN.Shared.ClubCollect.Request;
 using MELROFEN.Shared.ClubCollect.Response;
 using System;
@@ -15,7 +14,7 @@ namespace MELROFEN.Client
     [ProgId("MELROFEN.ClubCollectClient")]
     public class ClubCollectClient : IClubCollectClient
     {
-        private AuthenticateResponse _auth;
+        private AuthenticateResponse _auth = new AuthenticateResponse();
 
         /// <summary>
         /// Authentifizieren gegen webapi. Vor allen anderen Anfragen aufrufen. Achtung Assembly muss von [ComVisible(true)] sein.

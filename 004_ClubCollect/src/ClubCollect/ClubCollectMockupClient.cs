@@ -1,5 +1,3 @@
-using MELROFEN.Shared.Billing.Request;
-using MELROFEN.Shared.Billing.Response;
 using MELROFEN.Client.Response;
 using System;
 using System.Runtime.InteropServices;

@@ -1,6 +1,5 @@
 using MELROFEN.Client.Request;
 using MELROFEN.Client.Response;
-using MELROFEN.Shared.ClubCollect.Model;
 using MELROFEN.Shared.ClubCollect.Request;
 using MELROFEN.Shared.ClubCollect.Response;
 using MELROFEN.Shared.Core.Request;
@@ -41,7 +40,7 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<RegisterProductResponse> RegisterProductAsync(RegisterProductRequest request)
         {
-            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string _webApiKey = "<API_KEY>";
 
             var content = new StringContent(JsonConvert.SerializeObject(request), Encoding.UTF8, "application/json");
@@ -67,7 +66,7 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<AuthenticateResponse> AuthenticateAsync(string username, string apikey)
         {
-            Client.BaseAddress = new Uri("https://api.clubsuite.example/", UriKind.Absolute);
+            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
 
             var request = new AuthenticateRequest
             {

@@ -17,6 +17,11 @@ namespace MELROFEN.Client
         /// </summary>
         private static readonly object _locker = new object();
 
+        /// <summary>
+        /// Basisadresse der Web-API. Umgebungsvariable MELROFEN_API_URL, sonst die Adresse des Herstellers
+        /// </summary>
+        protected static readonly string ApiBaseAddress = Environment.GetEnvironmentVariable("MELROFEN_API_URL") ?? "https://api.clubsuite.example/";
+
         #region HttpClient Singleton - nur 1x pro Prozess
 
         /// <summary>
