@@ -32,10 +32,14 @@ XUNIT=${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/
 fail=0
 for dll in tests/*/bin/Release/net48/*.Tests.dll; do
   [ -e "$dll" ] || continue
-  xvfb-run -a mono "$XUNIT" "$dll" -noappdomain || fail=1
+  xvfb-run -a mono "$XUNIT" "$dll" -noappdomain | tee -a "$LOGS/tests.out" || fail=1
 done
 for proj in tests/*/*.csproj; do
   [ -e "$proj" ] && grep -q "<TargetFramework>net10.0" "$proj" || continue
-  dotnet test "$proj" -c Release --no-build -nologo || fail=1
+  dotnet test "$proj" -c Release --no-build -nologo | tee -a "$LOGS/tests.out" || fail=1
 done
+# One closing line over all runners: "N passed, N failed".
+sed -e 's/.*Total: *\([0-9]*\), Errors: *\([0-9]*\), Failed: *\([0-9]*\), Skipped: *\([0-9]*\).*/\1 \2 \3 \4/;t' \
+    -e 's/.*Failed: *\([0-9]*\), Passed: *\([0-9]*\), Skipped: *\([0-9]*\), Total: *\([0-9]*\).*/\4 0 \1 \3/;t' -e d "$LOGS/tests.out" |
+  awk '{t+=$1; f+=$2+$3; s+=$4} END {printf "%d passed, %d failed, %d skipped\n", t-f-s, f, s}'
 exit $fail
