@@ -12,61 +12,6 @@ using DRADETRA.Constants;
 
 namespace DRADETRA
 {
-    /// <summary>Interface für HBCIService</summary>
-    [Guid("F87C2907-8984-4EE2-A910-9050F9FB20AD")]
-    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
-    public interface IHBCIService
-    {
-        /// <summary>Authentifizierung für die Benutzung der Komponente</summary>
-        [DispId(2)]
-        bool authUsage(string accessKey);
-
-        /// <summary>Lade einen Kontakt</summary>
-        [DispId(3)]
-        bool loadKontakt(string kontaktName, string FilePath);
-
-        /// <summary>Setze Standardkonto zur Verwendung</summary>
-        [DispId(4)]
-        bool setDefaultKonto(string kontoNummer);
-
-        /// <summary>Retourniere das OrderBuilder Objekt für weitere Vorbereitungen auf Orders</summary>
-        [DispId(5)]
-        HBCIOrderBuilder getOrderBuilder(string kontoNummer);
-
-        /// <summary>Retourniere den aktuellen Kontosaldo zu einer Kontonummer</summary>
-        [DispId(6)]
-        HBCIKontoSaldo getKontoSaldo(string kontoNummer);
-
-        /// <summary>Retourniere Salden zu einer Liste von Konten</summary>
-        [DispId(7)]
-        HBCIKontoSaldo[] getKontoSalden(string konten);
-
-        /// <summary>Abfragen der Kontoauszüge in einem angegebenen Zeitfenster</summary>
-        [DispId(8)]
-        HBCIKontoAuszug getKontoUmsatz(string kontoNummer, DateTime fromDate, DateTime toDate);
-
-        /// <summary>Retourniere ein Array mit CAMT-Statements in einem angegebenen Zeitfenster</summary>
-        [DispId(9)]
-        HBCICamtStatement[] getCamtUmsatz(string kontoNummer, DateTime fromDate, DateTime toDate);
-
-        /// <summary>Error-Informationen</summary>
-        HBCIErrorInfo ErrorInfo { get; }
-
-        /// <summary>Hole den Protokolltrace nach Servertransaktionen</summary>
-        string Trace { get; }
-
-        /// <summary>Hole konfigurierte Kontakte aus dem angegebenen Kontaktordner</summary>
-        [DispId(10)]
-        HBCIKontakt[] getKontakte(string contactPath);
-
-        /// <summary>Konto-Informationen update (UPD) im Kontakt</summary>
-        [DispId(11)]
-        HBCIKonto[] getKonten();
-        /// <summary>Start the administrator setup dialog</summary>
-        [DispId(12)]
-        void runAdminForm(string contactPath);
-    }
-
     /// <summary>Der eigentliche HBCI Service</summary>
     [ComVisible(true)]
     [Guid("EADB5073-2669-4781-AF67-ABB24BC448C2")]

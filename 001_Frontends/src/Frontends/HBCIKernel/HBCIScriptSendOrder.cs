@@ -12,7 +12,7 @@ namespace DRADETRA
     private string _appName;
     private string _appVersion;
 
-    public string TraceLog;
+    public string TraceLog { get { return Trace; } }
 
     /// <summary>
     /// Sends an order to the bank or sends multiple orders
