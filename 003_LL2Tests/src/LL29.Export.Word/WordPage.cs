@@ -23,7 +23,7 @@ namespace evrilix.ListLabel.Export.Word
         public WordPage()
         {
             CurrentParagraph = new Paragraph();
-            ParagraphProperties paragraphProperties1 = new ParagraphProperties();
+            DocumentFormat.OpenXml.Wordprocessing.ParagraphProperties paragraphProperties1 = new DocumentFormat.OpenXml.Wordprocessing.ParagraphProperties();
             ParagraphMarkRunProperties paragraphMarkRunProperties1 = new ParagraphMarkRunProperties();
             Languages languages1 = new Languages() { Val = "en-US" };
 

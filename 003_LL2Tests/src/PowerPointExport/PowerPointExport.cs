@@ -185,6 +185,7 @@ namespace evrilix.ListLabel.Export.PowerPoint
                                       .WriteLine(">> SavePresentation");
 
                     _configs[job].Presentation.SavePresentation();
+                    result = true;
 
                     if (_configs[job].ProgressManager != null)
                         _configs[job].ProgressManager.SetProgress(_configs[job].ProgressManagerId, Convert.ToInt32(100), null);

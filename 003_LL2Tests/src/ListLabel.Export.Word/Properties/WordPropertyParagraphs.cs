@@ -77,7 +77,7 @@ public class WordPropertyParagraphs
     {
         var paragraph = new Paragraph();
 
-        var paragraphProperties = new ParagraphProperties();
+        var paragraphProperties = new DocumentFormat.OpenXml.Wordprocessing.ParagraphProperties();
 
         var spacingBetweenLines = item.GetSpacingBetweenLines();
 

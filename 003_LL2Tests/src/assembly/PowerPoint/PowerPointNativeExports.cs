@@ -36,7 +36,7 @@ public static class PowerPointNativeExports
     {
         try
         {
-            var managedObj = System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(progressManager);
+            var managedObj = new System.Runtime.InteropServices.Marshalling.StrategyBasedComWrappers().GetOrCreateObjectForComInstance(progressManager, CreateObjectFlags.None);
             PowerPointExport.PPSetProgressManager(job, managedObj);
 
         }

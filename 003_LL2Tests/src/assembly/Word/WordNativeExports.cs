@@ -40,7 +40,7 @@ public static class WordNativeExports
     {
         try
         {
-            var managedObj = System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(progressManager);
+            var managedObj = new System.Runtime.InteropServices.Marshalling.StrategyBasedComWrappers().GetOrCreateObjectForComInstance(progressManager, CreateObjectFlags.None);
             WordExport.SetProgressManager(job, managedObj);
 
         }

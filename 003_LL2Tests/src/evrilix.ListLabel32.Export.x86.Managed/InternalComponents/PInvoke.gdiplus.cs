@@ -7,7 +7,6 @@ using Windows.Win32.Graphics.GdiPlus;
 
 namespace Windows.Win32
 {
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.CsWin32", "0.3.151+58e949951d.RR")]
     internal static partial class PInvokeGdiPlus
     {
         internal static unsafe Status GdipScaleMatrix(ref global::Windows.Win32.Graphics.GdiPlus.Matrix matrix, float scaleX, float scaleY, global::Windows.Win32.Graphics.GdiPlus.MatrixOrder order)

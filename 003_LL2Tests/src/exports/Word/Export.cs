@@ -677,7 +677,7 @@ namespace evrilix.ListLabel.Export.Word
                             // Special case for empty lines
                             if (rawContent == string.Empty || rawContent == " ")
                             {
-                                FontInformation fInfo = new FontInformation(new System.Drawing.Font(props1.fontName, (float)props1.fontSize));
+                                FontInformation fInfo = new FontInformation(props1.fontName, (float)props1.fontSize);
                                 double lineSpacingWithFix = props1.fontSize - fInfo.ExternalLeadingPoint;
 
                                 _configs[job].ExportTraceListener.WriteLine("FontSize -> " + props1.fontSize.ToString());

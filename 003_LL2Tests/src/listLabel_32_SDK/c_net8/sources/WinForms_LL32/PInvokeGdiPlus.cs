@@ -1,6 +1,5 @@
 namespace Windows.Win32
 {
-    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.151+58e949951d.RR")]
     internal static unsafe partial class PInvokeGdiPlus
     {
         internal static unsafe global::Windows.Win32.Graphics.GdiPlus.Status GdipDrawBeziersI(ref global::Windows.Win32.Graphics.GdiPlus.GpGraphics graphics, ref global::Windows.Win32.Graphics.GdiPlus.GpPen pen, /*readonly*/ in global::Windows.Win32.Graphics.GdiPlus.Point points, int count)

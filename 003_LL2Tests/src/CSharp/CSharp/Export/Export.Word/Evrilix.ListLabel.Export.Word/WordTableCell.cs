@@ -181,7 +181,7 @@ namespace evrilix.ListLabel.Export.Word
                         }
                         this._cellProperties.Append(verticalMerge);
                     }
-                    if (this._cellVerticalAlignment.AlignmentValue != VerticalAlignmentValues.Top)
+                    if (this._cellVerticalAlignment.AlignmentValue != WordPropertyCellVerticalAlignment.AlignmentValues.Top)
                     {
                         this._cellProperties.Append(this._cellVerticalAlignment.Serialize());
                     }

@@ -5,42 +5,6 @@ using DocumentFormat.OpenXml.Wordprocessing;
 
 namespace evrilix.ListLabel.Export.Word.Properties
 {
-    public class Border
-    {
-        /// <summary>
-        /// Hexcolor as class
-        /// </summary>
-        private HexColor _borderColor;
-        /// <summary>
-        /// Boardertype
-        /// </summary>
-        private BorderValues _borderType = BorderValues.None;
-        /// <summary>
-        /// Border size
-        /// </summary>
-        private UInt32 _size;
-
-        /// <summary>
-        /// Color for border
-        /// </summary>
-        public HexColor Color { get { return this._borderColor; } set { this._borderColor = value; } }
-        /// <summary>
-        /// Type of border
-        /// </summary>
-        public BorderValues Type { get { return this._borderType; } set { this._borderType = value; } }
-        /// <summary>
-        /// Size of border
-        /// </summary>
-        public UInt32 Size { get { return this._size; } set { this._size = value; } }
-
-        public Border(HexColor borderColor, BorderValues borderType, UInt32 size)
-        {
-            this._borderColor = borderColor;
-            this._borderType = borderType;
-            this._size = size;
-        }
-    }
-
     /// <summary>
     /// Defines borders for a single cell
     /// </summary>
