@@ -22,6 +22,11 @@ serve() {
 
 dotnet build Program.sln -c Release -nologo -v q || exit 1
 
+# Archive servers for SELSANEX (002/006), from npm (npm ci).
+serve azurite 10000 node_modules/.bin/azurite-blob --blobHost 127.0.0.1 --blobPort 10000 --inMemoryPersistence --disableTelemetry --skipApiVersionCheck --silent
+serve s3rver 4568 node_modules/.bin/s3rver -d "$(mktemp -d)" -a 127.0.0.1 -p 4568 --silent --configure-bucket selsanex
+serve webdav 1900 node tests/servers/webdav.js 1900
+
 # Stand-in of the maker's web API (004).
 export MELROFEN_API_URL=http://127.0.0.1:18404/
 serve clubsuite-api 18404 python3 stubs/ClubSuiteApi/clubsuite_api.py --port 18404 --user kasse --apikey geheim-4711 \

@@ -1,4 +1,5 @@
 using Azure.Storage.Blobs.Models;
+using SELSANEX.Services.Extensions;
 using SELSANEX.Services.Shared;
 using System;
 using System.IO;
@@ -117,9 +118,11 @@ namespace SELSANEX.Services.Service
             {
                 var container = _blobServiceClient.GetBlobContainerClient(_containerName);
                 var data = await container.GetBlobClient(blobId).DownloadAsync();
+                var progress = new CopyProgressInfo();
+                progress.BytesTransferedChanged += (sender, e) => OnProgressChanged(sender, e.Processedbytes);
                 using (var fileStream = System.IO.File.Create(tgtfile))
                 {
-                    await data.Value.Content.CopyToAsync(fileStream);
+                    await data.Value.Content.CopyToAsync(fileStream, 81920, progress);
                     fileStream.Close();
                 }
                 

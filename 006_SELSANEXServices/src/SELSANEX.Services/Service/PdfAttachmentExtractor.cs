@@ -20,7 +20,7 @@ namespace SELSANEX.Services.Service
         // /Length-Verweis auf ein separates Objekt (z. B. "/Length 12 0 R") wird nicht direkt
         // gelesen; dann gilt das Ende über "endstream".
         private static readonly Regex DirectLength =
-            new Regex(@"/Length\s+(\d+)(?!\s+\d+\s+R)", RegexOptions.Compiled);
+            new Regex(@"/Length\s+(\d+)(?!\d)(?!\s+\d+\s+R)", RegexOptions.Compiled);
 
         public static bool IsPdf(byte[] data)
         {

@@ -19,6 +19,16 @@ namespace SELSANEX.Services.Shared
         PathTooLong = -110,   // Specified path was too long
         UnAuthorized = -111,   // Not authorized to access resource
 
-        NotSupported = -599//Not yet supported    
+        NotSupported = -599,//Not yet supported    
+
+        // Weitere Namen der obigen Werte, wie sie die COM-Klassen verwenden
+        OK = Ok, Okay = Ok,
+        NotAvailable = Cancel,
+        IllegalArgument = ArgumentError, INVALID_ARGUMENT = ArgumentError,
+        InternalError = Error, EXCEPTION = Error,
+        FileNotfound = FileNotFound, FILE_NOT_FOUND = FileNotFound,
+        DIRECTORY_NOT_FOUND = DirectoryNotFound,
+        FileAccessDenied = UnAuthorized,
+        WrongFileformat = -103   // The file is not in the expected format
     }
 }

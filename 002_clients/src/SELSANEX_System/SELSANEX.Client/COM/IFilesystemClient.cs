@@ -17,7 +17,7 @@ namespace SELSANEX.Client.COM
         /// <param name="moveFile">true to move the local file, false to copy it.</param>
         /// <returns>The result of the call.</returns>
         [DispId(0)]
-        ComResult PutFile(string localFile, string archiveFile, bool moveFile);
+        ComResult PutFile(string localFile, string archiveFile, bool moveFile = false);
 
         /// <summary>
         /// Retrieves an archived document from the archive into the local file system.

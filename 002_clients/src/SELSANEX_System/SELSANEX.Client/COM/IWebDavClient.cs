@@ -16,7 +16,7 @@ namespace SELSANEX.Client.COM
         /// <param name="archiveFile">The name of the file to archive in the directory.</param>
         /// <returns>The result of the call.</returns>
         [DispId(0)]
-        ComResult PutFile(string localFile, string archiveUrl, string archiveFile);
+        ComResult PutFile(string localFile, string archiveUrl, string archiveFile = "");
 
         /// <summary>
         /// Gets a file from the WebDAV system and writes it to the local filesystem at the specified path.

@@ -20,7 +20,7 @@ namespace SELSANEX.Client.COM
         public delegate void OnReportProgressDelegate(double progressPercent);
 
         public event EventHandler<double> ProgressChanged;
-        private event OnReportProgressDelegate OnReportProgress;
+        public event OnReportProgressDelegate OnReportProgress;
 
         static AzureBlobClient()
         {

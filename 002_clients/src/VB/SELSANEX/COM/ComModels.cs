@@ -3,12 +3,15 @@ using SELSANEX.Services.Shared;
 
 namespace SELSANEX.Client.COM
 {
-    [ComVisible(false)]
+    [ComVisible(true)]
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    [Guid("16B64211-1103-4DA7-BA2C-38D5663C7898")]
     public class ComDialogResult
     {
         public StatusCode Result;
         public string Message;
         public string ReturnValue;
+        public string FileName;
     }
 
     [ComVisible(false)]
@@ -22,23 +25,14 @@ namespace SELSANEX.Client.COM
     /// <summary>
     /// Ergebnis eines COM-Aufrufs: Statuscode, Meldung und optionale Daten.
     /// </summary>
-    [ComVisible(false)]
+    [ComVisible(true)]
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    [Guid("16B64211-1103-4DA7-BA2C-38D5663C7897")]
     public class ComResult
     {
         public StatusCode Result;
         public string Message;
         public string Data;
-    }
-
-    [ComVisible(false)]
-    public class ComEInvoiceTax
-    {
-        public string Category;
-        public double Percent;
-        public double BasisAmount;
-        public double TaxAmount;
-        public string ExemptionReason;
-        public string ExemptionCode;
     }
 
     [ComVisible(false)]

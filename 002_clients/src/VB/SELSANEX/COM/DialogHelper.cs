@@ -17,13 +17,14 @@ namespace SELSANEX.Client.COM
         }
         public ComDialogResult GetFile(string filter, string initialdir)
         {
-            OpenFileDialog ofd = new OpenFileDialog() { Filter = filter, InitialDirectory = initialdir, Multiselect = false };
+            using OpenFileDialog ofd = new OpenFileDialog() { Filter = filter, InitialDirectory = initialdir, Multiselect = false };
             ComDialogResult result = new ComDialogResult();
 
             if (ofd.ShowDialog() == DialogResult.OK && !string.IsNullOrWhiteSpace(ofd.FileName))
             {
                 result.Result = StatusCode.Okay;
                 result.ReturnValue = ofd.FileName;
+                result.FileName = ofd.FileName;
             }
             else
             {
@@ -35,13 +36,14 @@ namespace SELSANEX.Client.COM
 
         public ComDialogResult GetDirectory(string initialdir)
         {
-            FolderBrowserDialog fbd = new FolderBrowserDialog();
+            using FolderBrowserDialog fbd = new FolderBrowserDialog() { SelectedPath = initialdir };
             ComDialogResult result = new ComDialogResult();
 
             if (fbd.ShowDialog() == DialogResult.OK && !string.IsNullOrWhiteSpace(fbd.SelectedPath))
             {
                 result.Result = StatusCode.Okay;
                 result.ReturnValue = fbd.SelectedPath;
+                result.FileName = fbd.SelectedPath;
             }
             else
             {
@@ -51,13 +53,14 @@ namespace SELSANEX.Client.COM
         }
         public ComDialogResult PutFile(string filename, string initialdir)
         {
-            SaveFileDialog sfd = new SaveFileDialog() { FileName = filename, InitialDirectory = initialdir, AddExtension = true };
+            using SaveFileDialog sfd = new SaveFileDialog() { FileName = filename, InitialDirectory = initialdir, AddExtension = true };
             ComDialogResult result = new ComDialogResult();
 
             if (sfd.ShowDialog() == DialogResult.OK && !string.IsNullOrWhiteSpace(sfd.FileName))
             {
                 result.Result = StatusCode.Okay;
                 result.ReturnValue = sfd.FileName;
+                result.FileName = sfd.FileName;
             }
             else
             {
@@ -69,7 +72,7 @@ namespace SELSANEX.Client.COM
 
         public ComDialogArrayResult GetFileList(string filter, string initialdir)
         {
-            OpenFileDialog ofd = new OpenFileDialog() { Filter = filter, InitialDirectory = initialdir, Multiselect = true };
+            using OpenFileDialog ofd = new OpenFileDialog() { Filter = filter, InitialDirectory = initialdir, Multiselect = true };
             ComDialogArrayResult result = new ComDialogArrayResult();
 
             if (ofd.ShowDialog() == DialogResult.OK

@@ -28,7 +28,7 @@ namespace SELSANEX.Client.COM
         }
         public event System.EventHandler<double> ProgressChanged;
         public delegate void OnReportProgressDelegate(double progressPercent);
-        private event OnReportProgressDelegate OnReportProgress;
+        public event OnReportProgressDelegate OnReportProgress;
         public WebDavClient()
         {
 

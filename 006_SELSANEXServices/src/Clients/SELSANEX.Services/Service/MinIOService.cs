@@ -1,5 +1,6 @@
 using Minio;
 using Minio.DataModel;
+using Minio.DataModel.Args;
 using Minio.Exceptions;
 using System;
 using System.IO;
@@ -24,7 +25,7 @@ namespace SELSANEX.Services.Service
 
         private bool _useTLS;
 
-        private MinioClient _minio;
+        private IMinioClient _minio;
 
         private int bufferSize = 1024 * 1024;
 
@@ -40,12 +41,12 @@ namespace SELSANEX.Services.Service
 
             if (_useTLS)
             {
-                _minio = new MinioClient(_endpoint, _apikey, _apisecret, "", "")
-                    .WithSSL();
+                _minio = new MinioClient().WithEndpoint(_endpoint).WithCredentials(_apikey, _apisecret)
+                    .WithSSL().Build();
             }
             else
             {
-                _minio = new MinioClient(_endpoint, _apikey, _apisecret, "", "");
+                _minio = new MinioClient().WithEndpoint(_endpoint).WithCredentials(_apikey, _apisecret).Build();
             }
         }
 
@@ -67,7 +68,7 @@ namespace SELSANEX.Services.Service
                         await fs.CopyToAsync(ms, bufferSize, progress).ConfigureAwait(false);
                         ms.Seek(0, SeekOrigin.Begin);
 
-                        await _minio.PutObjectAsync(_bucket, objId, ms, fileSize)
+                        await _minio.PutObjectAsync(new PutObjectArgs().WithBucket(_bucket).WithObject(objId).WithStreamData(ms).WithObjectSize(fileSize))
                             .ConfigureAwait(false);
 
                         fs.Close();
@@ -130,7 +131,7 @@ namespace SELSANEX.Services.Service
             
             try
             {
-                await _minio.GetObjectAsync(_bucket, objId, stream =>
+                await _minio.GetObjectAsync(new GetObjectArgs().WithBucket(_bucket).WithObject(objId).WithCallbackStream(stream =>
                     {
                         using (FileStream fs = new FileStream(tgtfile, FileMode.Create))
                         {
@@ -138,7 +139,7 @@ namespace SELSANEX.Services.Service
                             stream.CopyTo(fs, bufferSize, progress);
                             fs.Close();
                         }
-                    }
+                    })
                 );
             }
             catch (AccessDeniedException)
@@ -195,7 +196,7 @@ namespace SELSANEX.Services.Service
 
             try
             {
-                await _minio.RemoveObjectAsync(_bucket, objId)
+                await _minio.RemoveObjectAsync(new RemoveObjectArgs().WithBucket(_bucket).WithObject(objId))
                     .ConfigureAwait(false);
             }
             catch (AccessDeniedException)
@@ -245,7 +246,7 @@ namespace SELSANEX.Services.Service
 
             try
             {
-                var stat = await _minio.StatObjectAsync(_bucket, objId).ConfigureAwait(false);
+                var stat = await _minio.StatObjectAsync(new StatObjectArgs().WithBucket(_bucket).WithObject(objId)).ConfigureAwait(false);
 
                 if (stat != null)
                 {
@@ -261,6 +262,10 @@ namespace SELSANEX.Services.Service
                 {
                     status = StatusCode.FileNotFound;
                 }
+            }
+            catch (ObjectNotFoundException e)
+            {
+                status = StatusCode.FileNotFound;
             }
             catch (AccessDeniedException e)
             {
@@ -312,7 +317,7 @@ namespace SELSANEX.Services.Service
 
             try
             {
-                var stat = await _minio.StatObjectAsync(_bucket, objId).ConfigureAwait(false);
+                var stat = await _minio.StatObjectAsync(new StatObjectArgs().WithBucket(_bucket).WithObject(objId)).ConfigureAwait(false);
 
                 if (stat != null)
                 {
@@ -322,6 +327,10 @@ namespace SELSANEX.Services.Service
                 {
                     status = StatusCode.FileNotFound;
                 }
+            }
+            catch (ObjectNotFoundException e)
+            {
+                status = StatusCode.FileNotFound;
             }
             catch (AccessDeniedException e)
             {

@@ -1,0 +1,50 @@
+// Stand-in for s2industries.ZUGFeRD (not served): the code lists ZugferdService names,
+// written from its calls. CountryCodes (ISO 3166-1 alpha-2) and QuantityCodes (UN/ECE Rec. 20)
+// are parsed by name, so they carry the codes of their lists; the others only the members in use.
+namespace s2industries.ZUGFeRD
+{
+    public enum ZUGFeRDVersion { Version20, Version23 }
+
+    public enum Profile { EN16931, XRechnung }
+
+    public enum ZUGFeRDFormats { CII }
+
+    public enum CurrencyCodes { EUR }
+
+    public enum TaxTypes { VAT }
+
+    public enum TaxCategoryCodes { S, E, O }
+
+    public enum InvoiceType { Invoice = 380, CreditNote = 381 }
+
+    public enum TaxRegistrationSchemeID { FC, VA }
+
+    public enum ElectronicAddressSchemeIdentifiers { EM, XX }
+
+    /// <summary>VATEX codes; written with '-' in place of '_'.</summary>
+    public enum TaxExemptionReasonCodes { VATEX_EU_O }
+
+    public enum PaymentMeansTypeCodes { Cash = 10, SEPACreditTransfer = 58, SEPADirectDebit = 59 }
+
+    public enum CountryCodes
+    {
+        AD, AE, AF, AG, AI, AL, AM, AO, AQ, AR, AS, AT, AU, AW, AX, AZ, BA, BB, BD, BE, BF, BG, BH, BI, BJ,
+        BL, BM, BN, BO, BQ, BR, BS, BT, BV, BW, BY, BZ, CA, CC, CD, CF, CG, CH, CI, CK, CL, CM, CN, CO, CR,
+        CU, CV, CW, CX, CY, CZ, DE, DJ, DK, DM, DO, DZ, EC, EE, EG, EH, ER, ES, ET, FI, FJ, FK, FM, FO, FR,
+        GA, GB, GD, GE, GF, GG, GH, GI, GL, GM, GN, GP, GQ, GR, GS, GT, GU, GW, GY, HK, HM, HN, HR, HT, HU,
+        ID, IE, IL, IM, IN, IO, IQ, IR, IS, IT, JE, JM, JO, JP, KE, KG, KH, KI, KM, KN, KP, KR, KW, KY, KZ,
+        LA, LB, LC, LI, LK, LR, LS, LT, LU, LV, LY, MA, MC, MD, ME, MF, MG, MH, MK, ML, MM, MN, MO, MP, MQ,
+        MR, MS, MT, MU, MV, MW, MX, MY, MZ, NA, NC, NE, NF, NG, NI, NL, NO, NP, NR, NU, NZ, OM, PA, PE, PF,
+        PG, PH, PK, PL, PM, PN, PR, PS, PT, PW, PY, QA, RE, RO, RS, RU, RW, SA, SB, SC, SD, SE, SG, SH, SI,
+        SJ, SK, SL, SM, SN, SO, SR, SS, ST, SV, SX, SY, SZ, TC, TD, TF, TG, TH, TJ, TK, TL, TM, TN, TO, TR,
+        TT, TV, TW, TZ, UA, UG, UM, US, UY, UZ, VA, VC, VE, VG, VI, VN, VU, WF, WS, YE, YT, ZA, ZM, ZW
+    }
+
+    /// <summary>Common units of UN/ECE Recommendation 20.</summary>
+    public enum QuantityCodes
+    {
+        C62, H87, EA, NAR, NPR, PR, SET, DZN, LS, E48, P1,
+        SEC, MIN, HUR, DAY, WEE, MON, QAN, ANN,
+        GRM, KGM, TNE, MMT, CMT, MTR, KMT, MTK, MTQ, MLT, LTR, KWT, KWH
+    }
+}
