@@ -22,7 +22,8 @@ serve() {
 
 dotnet build Program.sln -c Release -nologo -v q || exit 1
 
-# Archive servers for SELSANEX (002/006), from npm (npm ci).
+# Archive servers for SELSANEX (002/006), from npm.
+[ -d node_modules ] || npm ci --no-audit --no-fund || exit 1
 serve azurite 10000 node_modules/.bin/azurite-blob --blobHost 127.0.0.1 --blobPort 10000 --inMemoryPersistence --disableTelemetry --skipApiVersionCheck --silent
 serve s3rver 4568 node_modules/.bin/s3rver -d "$(mktemp -d)" -a 127.0.0.1 -p 4568 --silent --configure-bucket selsanex
 serve webdav 1900 node tests/servers/webdav.js 1900
