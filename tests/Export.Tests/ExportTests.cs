@@ -8,6 +8,7 @@ using evrilix.ListLabel.Export.Interop;
 using SkiaSharp;
 using Xunit;
 using A = DocumentFormat.OpenXml.Drawing;
+using DW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
 using P = DocumentFormat.OpenXml.Presentation;
 using W = DocumentFormat.OpenXml.Wordprocessing;
 using Wps = DocumentFormat.OpenXml.Office2010.Word.DrawingShape;
@@ -98,6 +99,9 @@ namespace Export.Tests
             Assert.Equal(6, body.Descendants<Wps.WordprocessingShape>().Count()); // rect, line, oval, text box, RTF box, table box
             Assert.Equal(new[] { "First line", "Second line", "Cell text", "Scaled line" }, body.Descendants<W.Text>().Select(t => t.Text).Where(t => t.Trim().Length > 0));
             Assert.Equal(3, body.Descendants<W.TableCell>().Count());
+            DW.Anchor frame = body.Descendants<DW.Anchor>().Single(a => a.Descendants<W.Table>().Any());
+            Assert.Equal(new[] { "360000", "3240000" }, new[] { frame.HorizontalPosition.PositionOffset.Text, frame.VerticalPosition.PositionOffset.Text }); // 10 mm, 90 mm
+            Assert.Equal(new[] { 3272400L, 727200L }, new[] { frame.Extent.Cx.Value, frame.Extent.Cy.Value }); // 90 mm x 20 mm, plus 1 %
             Assert.Equal("C0C0C0", body.Descendants<W.TableCell>().First().TableCellProperties.GetFirstChild<W.Shading>().Fill.Value);
             Assert.Equal(2, document.MainDocumentPart.ImageParts.Count());
             Assert.Equal(2, body.Descendants<DocumentFormat.OpenXml.Drawing.Pictures.Picture>().Count());
@@ -155,7 +159,7 @@ namespace Export.Tests
         public void SvgJob_WritesEmfWithHeaderAndPictureSize()
         {
             string svg = Path.Combine(_folder, "logo.svg"), emf = Path.Combine(_folder, "logo.emf");
-            File.WriteAllText(svg, "<svg xmlns='http://www.w3.org/2000/svg' width='200' height='100'><rect x='10' y='10' width='180' height='80' fill='#0000ff'/></svg>");
+            File.WriteAllText(svg, "<svg xmlns='http://www.w3.org/2000/svg' width='200' height='100'><rect x='10' y='10' width='180' height='80' fill='#0000ff'/><text x='20' y='70' font-family='DejaVu Sans' font-size='40' fill='#ffffff'>Ab</text></svg>");
             IntPtr error = IntPtr.Zero;
 
             Assert.Equal(1, ((delegate* unmanaged[Stdcall]<IntPtr, IntPtr, IntPtr, int>)&SvgNativeExports.ConvertSVG2EMF)(_engine.Text(svg), _engine.Text(emf), (IntPtr)(&error)));
@@ -172,6 +176,8 @@ namespace Export.Tests
             int bits = 108 + 80 + 40, center = bits + (50 * 200 + 100) * 4;
             Assert.Equal(new byte[] { 255, 255, 255 }, bytes[bits..(bits + 3)]); // white background
             Assert.Equal(new byte[] { 255, 0, 0 }, bytes[center..(center + 3)]); // the blue rectangle
+            int glyphPixels = Enumerable.Range(30, 40).Sum(y => Enumerable.Range(20, 60).Count(x => bytes[bits + ((99 - y) * 200 + x) * 4 + 2] > 128));
+            Assert.InRange(glyphPixels, 200, 1800); // the white "Ab" on the blue rectangle
             Assert.Equal(14, BitConverter.ToInt32(bytes, bytes.Length - 20)); // EMR_EOF
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using SkiaSharp;
 
 namespace evrilix.ListLabel.Export.Helper
@@ -9,8 +8,6 @@ namespace evrilix.ListLabel.Export.Helper
     /// </summary>
     public sealed class FontInformation
     {
-        private static readonly string[] FontFolders = { "/usr/share/fonts", "/usr/local/share/fonts", Environment.GetFolderPath(Environment.SpecialFolder.Fonts) };
-
         /// <summary>
         /// The external leading (the gap the font asks for between lines), in points.
         /// </summary>
@@ -18,35 +15,11 @@ namespace evrilix.ListLabel.Export.Helper
 
         public FontInformation(string fontName, float sizeInPoints)
         {
-            using (SKTypeface typeface = FindTypeface(fontName))
+            using (SKTypeface typeface = SKTypeface.FromFamilyName(fontName) ?? SKTypeface.Default)
             using (SKFont font = new SKFont(typeface, sizeInPoints))
             {
                 ExternalLeadingPoint = Math.Max(0, font.Metrics.Leading);
             }
-        }
-
-        private static SKTypeface FindTypeface(string fontName)
-        {
-            SKTypeface typeface = SKTypeface.FromFamilyName(fontName);
-            if (typeface != null && string.Equals(typeface.FamilyName, fontName, StringComparison.OrdinalIgnoreCase))
-                return typeface;
-
-            // Without a font manager (no fontconfig) the font files are searched directly.
-            foreach (string folder in FontFolders)
-            {
-                if (string.IsNullOrEmpty(folder) || !Directory.Exists(folder))
-                    continue;
-                foreach (string file in Directory.EnumerateFiles(folder, "*.*", SearchOption.AllDirectories))
-                {
-                    if (!file.EndsWith(".ttf", StringComparison.OrdinalIgnoreCase) && !file.EndsWith(".otf", StringComparison.OrdinalIgnoreCase))
-                        continue;
-                    SKTypeface candidate = SKTypeface.FromFile(file);
-                    if (candidate != null && string.Equals(candidate.FamilyName, fontName, StringComparison.OrdinalIgnoreCase))
-                        return candidate;
-                    candidate?.Dispose();
-                }
-            }
-            return typeface ?? SKTypeface.Default;
         }
     }
 }

@@ -829,9 +829,9 @@ namespace evrilix.ListLabel.Export.Word
                         WordTextArea textArea = new WordTextArea();
                         textArea.IsTableMode = true;
 
-                        // We need to get our values in a MM
-                        double w = (props1.right - props1.left) / 1000.0F;
-                        double h = (props1.bottom - props1.top) / 1000.0F;
+                        // Our values are in 1/1000 mm, as ConvertToEMUS takes them
+                        double w = (props1.right - props1.left);
+                        double h = (props1.bottom - props1.top);
 
                         // Resizing problems: WORD -> LL calculates our w value wrong,
                         // hence we add 1% of this value
@@ -841,8 +841,8 @@ namespace evrilix.ListLabel.Export.Word
 
                         // Position the rectangle.
                         textArea.Properties.Position.Set(
-                            WordConverter.ConvertToEMUS(props1.left / 1000.0F),
-                            WordConverter.ConvertToEMUS(props1.top / 1000.0F),
+                            WordConverter.ConvertToEMUS(props1.left),
+                            WordConverter.ConvertToEMUS(props1.top),
                             WordConverter.ConvertToEMUS(w),
                             WordConverter.ConvertToEMUS(h));
 
