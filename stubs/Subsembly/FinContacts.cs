@@ -170,7 +170,8 @@ namespace Subsembly.FinTS
     {
       string[] f = { b.Date.ToString("yyyy-MM-dd"), b.Amount.ToString("0.00", CultureInfo.InvariantCulture), b.Code, b.Text, b.Name,
                      b.Account, b.Bank, b.Purpose, b.EndToEndId, b.MandateId, b.CreditorId };
-      File.AppendAllText(PathOf(contact, acctNo),
+      string path = PathOf(contact, acctNo), old = File.Exists(path) ? File.ReadAllText(path) : "";
+      File.AppendAllText(path, (old.Length > 0 && !old.EndsWith("\n") ? Environment.NewLine : "") +
         string.Join("|", f.Select(s => (s ?? "").Replace("|", "/").Replace("\r", " ").Replace("\n", " "))) + Environment.NewLine, Encoding.UTF8);
     }
 

@@ -27,11 +27,11 @@ namespace DRADETRA.Tests
         "Account=532013000|DE89370400440532013000|COBADEFFXXX|Musterverein e.V.|Spendenkonto|1|EUR\n");
       File.WriteAllText(Path.Combine(_folder, "OhneBPD.contact"), "Name=OhneBPD\nBankCode=50010517\nUserID=K1\nAccount=648489890|DE12500105170648489890|INGDDEFFXXX|Kasse|Kasse|1|EUR\n");
       File.WriteAllText(Path.Combine(_folder, "NurSaldo.contact"), "Name=NurSaldo\nBankCode=50010517\nUserID=K2\nBPD=HKSAL\nAccount=648489890|DE12500105170648489890|INGDDEFFXXX|Kasse|Kasse|1|EUR\n");
-      File.WriteAllLines(Path.Combine(_folder, "202051.bookings"), new[] {
+      File.WriteAllText(Path.Combine(_folder, "202051.bookings"), string.Join("\n", new[] {
         D(-40) + "|1500.00|166|SALDOVORTRAG|Musterverein e.V.||||||",
         D(-20) + "|45.00|166|SEPA-GUTSCHRIFT|Erika Mustermann|DE02500105170137075030|INGDDEFFXXX|Beitrag|E2E-1||",
         D(-10) + "|-120.50|116|SEPA-ÜBERWEISUNG|Hallenverwaltung|DE88100900001234567892|BEVODEBBXXX|Hallenmiete|MIETE||",
-        D(5) + "|-99.00|116|SEPA-TERMINÜBERWEISUNG|Vorgemerkt|DE88100900001234567892||Zukunft|||" });
+        D(5) + "|-99.00|116|SEPA-TERMINÜBERWEISUNG|Vorgemerkt|DE88100900001234567892||Zukunft|||" })); // no final newline, as written by hand
       File.WriteAllText(Path.Combine(_folder, "532013000.bookings"), D(-3) + "|250.00|166|SEPA-GUTSCHRIFT|Spender|DE02500105170137075030||Spende|||\n");
     }
 
