@@ -76,6 +76,7 @@ namespace DRADETRA.Example
           break;
         case "auftrag":
           HBCIOrderBuilder builder = hbci.getOrderBuilder(a[1]);
+          if (builder == null) return Fail(hbci);
           HBCIAuftrag auftrag = builder.NewAuftrag(a[2]);
           auftrag.Auftragsart = a[3] == "-" ? null : a[3];
           if (a[4] != "-") auftrag.Termin = Date(a[4]);

@@ -187,6 +187,20 @@ namespace DRADETRA.Tests
       Assert.Equal(200, builder.ErrorInfo.ErrCode);
     }
 
+    [Fact]
+    public void OrderBuilder_UnknownTypeRejected_SecondSendSendsOnlyNewOrders()
+    {
+      HBCIOrderBuilder builder = Service().getOrderBuilder("202051");
+      Assert.Throws<HBCIException>(() => builder.AddAuftrag(builder.NewAuftrag("XYZ")));
+      builder.AddAuftrag(Auftrag(builder, "SEU", null, 1, null));
+      builder.SendOrders();
+      builder.AddAuftrag(Auftrag(builder, "SEU", null, 1, null));
+      builder.SendOrders();
+      Assert.All(builder.getProcessedOrders(), h => Assert.Equal(1, h.Status));
+      Assert.Equal(2, builder.getProcessedOrders().Length);
+      Assert.Equal(6, File.ReadAllLines(Path.Combine(_folder, "202051.bookings")).Length);
+    }
+
     static HBCIAuftrag Auftrag(HBCIOrderBuilder builder, string typ, string art, int posten, string mandat)
     {
       HBCIAuftrag auftrag = builder.NewAuftrag(typ);
@@ -237,6 +251,35 @@ namespace DRADETRA.Tests
       HBCIService s = Service(null);
       if (s.loadKontakt(kontakt, _folder)) Assert.Null(s.getKontoSaldo(konto));
       Assert.Equal(code, s.ErrorInfo.ErrCode);
+    }
+
+    [Fact]
+    public void UnknownAccount_AfterOtherAccountSelected_Gives101_NotOtherAccount()
+    {
+      HBCIService s = Service();
+      Assert.True(s.setDefaultKonto("532013000"));
+      Assert.Null(s.getKontoUmsatz("999", Today.AddDays(-30), Today));
+      Assert.Equal(101, s.ErrorInfo.ErrCode);
+      Assert.True(s.setDefaultKonto("532013000"));
+      Assert.Empty(s.getCamtUmsatz("999", Today.AddDays(-30), Today));
+      Assert.Equal(101, s.ErrorInfo.ErrCode);
+      Assert.True(s.setDefaultKonto("532013000"));
+      Assert.Null(s.getOrderBuilder("999"));
+      Assert.Equal(101, s.ErrorInfo.ErrCode);
+    }
+
+    [Fact]
+    public void GetKonten_AccountWithoutNumber_NoEmptySlots()
+    {
+      File.WriteAllText(Path.Combine(_folder, "Leer.contact"), "Name=Leer\nBankCode=50010517\nUserID=K3\nAccount=|DE12500105170648489890|INGDDEFFXXX|Kasse|Depot|1|EUR\nAccount=648489890|DE12500105170648489890|INGDDEFFXXX|Kasse|Kasse|1|EUR\n");
+      HBCIKonto k = Assert.Single(Service("Leer").getKonten());
+      Assert.Equal("648489890", k.KontoNummer);
+    }
+
+    [Fact]
+    public void HBCISepaSaldo_DecimalConstructor_KeepsAmount()
+    {
+      Assert.Equal(45.50m, new HBCISepaSaldo(45.50m).Saldo);
     }
 
     [Fact]

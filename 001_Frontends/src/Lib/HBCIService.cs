@@ -197,6 +197,7 @@ namespace DRADETRA
                         idx++;
                     }
                 }
+                Array.Resize(ref kontos, idx);
             }
             else
             {
@@ -294,7 +295,7 @@ namespace DRADETRA
                 return null;
             }
 
-            if (_kontakt != null && _kontakt.BPD != null)
+            if (_kontakt != null && _kontakt.BPD != null && _kontakt.UPD != null)
             {
                 List<FinAcctBal> acctBals = new List<FinAcctBal>();
                 // Balances abholen
@@ -322,7 +323,7 @@ namespace DRADETRA
             }
             else
             {
-                _errorInfo = new HBCIErrorInfo(102, "Keine Bankparameter (BPD) im aktuellen Bankkontakt.");
+                _errorInfo = new HBCIErrorInfo(102, "Keine Bankparameter (BPD) oder Kontoinformationen (UPD) im aktuellen Bankkontakt.");
             }
 
             return salden != null ? salden.ToArray() : null;
@@ -338,10 +339,9 @@ namespace DRADETRA
             List<FinOrder> doOrders = new List<FinOrder>();
 
             if (fromDate.Year >= 1970)
-            {
                 fd = new SwiftDate(fromDate);
+            if (toDate.Year >= 1970)
                 td = new SwiftDate(toDate);
-            }
 
             if (!_unlocked)
             {
@@ -350,7 +350,8 @@ namespace DRADETRA
             }
 
             // Account for Statement Request festlegen
-            setDefaultKonto(kontoNummer);
+            if (!setDefaultKonto(kontoNummer))
+                return kontoAuszug;
 
             // Kontoumsätze abholen im MT940-Format in Bezug auf die Buchungsdaten
             FinAcctMvmtsSpecifiedPeriodBuilder buildInfo = new FinAcctMvmtsSpecifiedPeriodBuilder(_kontakt);
@@ -399,7 +400,8 @@ namespace DRADETRA
                 return null;
             }
 
-            setDefaultKonto(kontoNummer);
+            if (!setDefaultKonto(kontoNummer))
+                return null;
             HBCIOrderBuilder builder = new HBCIOrderBuilder(_kontakt, _konto);
 
             return builder;
@@ -423,7 +425,8 @@ namespace DRADETRA
             // Account for Statement Request festlegen
             SwiftDate fd = fromDate.Year >= 1970 ? new SwiftDate(fromDate) : SwiftDate.NullDate;
             SwiftDate td = toDate.Year >= 1970 ? new SwiftDate(toDate) : SwiftDate.Now;
-            setDefaultKonto(kontoNummer);
+            if (!setDefaultKonto(kontoNummer))
+                return camtOutput.ToArray();
 
             // Create the order: camt request for specified period
             FinCamtStatement camt = new FinCamtStatementBuilder(_kontakt).Build(_konto.Acct, fd, td);

@@ -29,7 +29,7 @@ namespace DRADETRA
         }
         public HBCISepaSaldo(decimal amount) {
             CurrencyCode = "EUR";
-            Saldo = 0.00M;
+            Saldo = amount;
             SaldoDatum = DateTime.MinValue;
             IsDebit = false;
             SaldoTyp = 0;

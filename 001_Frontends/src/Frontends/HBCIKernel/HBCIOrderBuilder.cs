@@ -78,6 +78,9 @@ namespace DRADETRA
             _finorders.Add(o);
             auftrag.OrderRef = o;
             break;
+
+          default:
+            throw new HBCIException("Der Auftragstyp " + auftrag.Auftragstyp + " wird nicht unterstützt!", -1);
         }
         if (auftrag != null)
         {
@@ -103,10 +106,12 @@ namespace DRADETRA
       scriptSendOrder.StartScript(null, "Aufträge senden...", _kontakt);
 
       _trace = scriptSendOrder.TraceLog;
+      _finorders.Clear();
       
       // Verarbeitungsstatus ermitteln
       foreach (HBCIAuftrag h in _hbciorders)
       {
+        if (h.OrderRef == null) continue; // bereits bei einem früheren Senden verarbeitet
         // erfolgreich für eine oder mehrere Buchungen (es ist aber nicht erkennbar, welche bei mehreren Buchungen erfolgreich war)
         h.StatusMessage = "";
         h.Status = 0;

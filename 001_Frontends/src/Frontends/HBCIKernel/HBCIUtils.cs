@@ -9,7 +9,7 @@ namespace DRADETRA
     {
       try
       {
-        return Regex.Replace(s, @"[^A-Za-z0-9\s\.\,:+\-/\?\(\)\']", " ");
+        return Regex.Replace(s, @"[^A-Za-z0-9 \.\,:+\-/\?\(\)\']", " ");
       }
       catch { }
 
