@@ -2,6 +2,9 @@ using MELROFEN.Client;
 using MELROFEN.Client.ClubCollectCOM;
 using MELROFEN.Client.COM;
 using System;
+using System.Linq;
+using System.Net.Http.Headers;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace MELROFEN.Tests
@@ -16,6 +19,12 @@ namespace MELROFEN.Tests
         private const string User = "kasse";
         private const string Key = "geheim-4711";
         private static readonly string UpdateInfoUrl = Environment.GetEnvironmentVariable("MELROFEN_API_URL") + "updateinfo";
+
+        /// <summary>Shows the headers that every request of the shared HttpClient carries.</summary>
+        private class SharedClient : ClubCollectApiClient
+        {
+            public static HttpRequestHeaders DefaultHeaders => Client.DefaultRequestHeaders;
+        }
 
         private static IClubCollectClient SignedIn()
         {
@@ -160,6 +169,30 @@ namespace MELROFEN.Tests
         {
             var response = new ClubCollectClient().DeleteImport("1");
             Assert.Equal((-1, "Auth required"), (response.HttpStatusCode, response.Content));
+        }
+
+        [Fact]
+        public async Task ApiClients_CallAgain_EachWithItsOwnToken()
+        {
+            using (var signedIn = new ClubCollectApiClient())
+            using (var other = new ClubCollectApiClient { ApiToken = "falsch" })
+            {
+                signedIn.ApiToken = (await signedIn.AuthenticateAsync(User, Key)).Token;
+                var companies = await Task.WhenAll(new[] { signedIn, other, signedIn, other, signedIn, other }.Select(api => Task.Run(api.GetCompanyAsync)));
+                Assert.Equal(new[] { "4711", null, "4711", null, "4711", null }, companies.Select(company => company?.CompanyId));
+                Assert.Empty(SharedClient.DefaultHeaders.Accept);
+                Assert.Null(SharedClient.DefaultHeaders.Authorization);
+            }
+        }
+
+        [Fact]
+        public void MockupClient_BeforeSigningIn_GivesEmptyResults()
+        {
+            var mockup = new ClubCollectMockupClient();
+            Assert.Null(mockup.GetImport("1").ImportId);
+            Assert.Null(mockup.CreateImport("Beiträge").ImportId);
+            Assert.Equal(-1, mockup.DeleteImport("1").HttpStatusCode);
+            Assert.Null(mockup.GetInvoice("1").InvoiceId);
         }
     }
 }

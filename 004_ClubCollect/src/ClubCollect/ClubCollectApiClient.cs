@@ -23,7 +23,7 @@ namespace MELROFEN.Client
 
         public async Task<AuthenticateResponse> AuthenticateAsync(string username, string apikey)
         {
-            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
+            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             var request = new AuthenticateRequest
             {
                 Username = username,
@@ -61,7 +61,7 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<CompanyGetResponse> GetCompanyAsync()
         {
-            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
+            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = "api/clubcollect/company";
 
             if (ApiToken == null)
@@ -69,9 +69,10 @@ namespace MELROFEN.Client
                 throw new Exception("Api Key must not be empty");
             }
 
-            Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
-            using (var response = await Client.GetAsync(route))
+            var request = new HttpRequestMessage(HttpMethod.Get, route);
+            request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
+            using (var response = await Client.SendAsync(request))
             {
                 if (response.IsSuccessStatusCode)
                 {
@@ -91,7 +92,7 @@ namespace MELROFEN.Client
         /// <returns><see cref="ImportGetResponse"/></returns>
         public async Task<ImportGetResponse> GetImportAsync(string importId)
         {
-            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
+            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = $"api/clubcollect/import/{importId}";
 
             if (ApiToken == null)
@@ -99,9 +100,10 @@ namespace MELROFEN.Client
                 throw new Exception("Api Key must not be empty");
             }
 
-            Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
-            using (var response = await Client.GetAsync(route))
+            var request = new HttpRequestMessage(HttpMethod.Get, route);
+            request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
+            using (var response = await Client.SendAsync(request))
             {
                 if (response.IsSuccessStatusCode)
                 {
@@ -120,7 +122,7 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<ImportPostResponse> PostImportAsync(ImportPostRequest newimport)
         {
-            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
+            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = $"api/clubcollect/import";
 
             if (ApiToken == null)
@@ -130,9 +132,10 @@ namespace MELROFEN.Client
 
             var httpContent = new StringContent(JsonConvert.SerializeObject(newimport), Encoding.UTF8, "application/json");
 
-            Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
-            using (var res = await Client.PostAsync(route, httpContent).ConfigureAwait(false))
+            var request = new HttpRequestMessage(HttpMethod.Post, route) { Content = httpContent };
+            request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
+            using (var res = await Client.SendAsync(request).ConfigureAwait(false))
             {
                 if (res.IsSuccessStatusCode)
                 {
@@ -151,7 +154,7 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<HttpResponseMessage> DeleteImportAsync(string importId)
         {
-            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
+            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = $"api/clubcollect/import?importid={importId}";
 
             if (ApiToken == null)
@@ -159,12 +162,9 @@ namespace MELROFEN.Client
                 throw new Exception("Api Key must not be empty");
             }
 
-            Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
-            using (var response = await Client.DeleteAsync(route))
-            {
-
-                return response;
-            }
+            var request = new HttpRequestMessage(HttpMethod.Delete, route);
+            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
+            return await Client.SendAsync(request);
 
         }
 
@@ -176,7 +176,7 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<InvoiceGetResponse> GetInvoiceAsync(string invoiceId)
         {
-            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
+            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = $"api/clubcollect/invoice/{invoiceId}";
 
             if (ApiToken == null)
@@ -185,9 +185,10 @@ namespace MELROFEN.Client
             }
 
 
-            Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
-            using (var response = await Client.GetAsync(route))
+            var request = new HttpRequestMessage(HttpMethod.Get, route);
+            request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
+            using (var response = await Client.SendAsync(request))
             {
                 if (response.IsSuccessStatusCode)
                 {
@@ -206,7 +207,7 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<InvoicePostResponse> PostInvoiceAsync(InvoicePostRequest newinvoice)
         {
-            Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
+            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = $"api/clubcollect/invoice";
 
             if (ApiToken == null)
@@ -216,9 +217,10 @@ namespace MELROFEN.Client
 
             var httpContent = new StringContent(JsonConvert.SerializeObject(newinvoice), Encoding.UTF8, "application/json");
 
-            Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
-            using (var res = await Client.PostAsync(route, httpContent).ConfigureAwait(false))
+            var request = new HttpRequestMessage(HttpMethod.Post, route) { Content = httpContent };
+            request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", ApiToken);
+            using (var res = await Client.SendAsync(request).ConfigureAwait(false))
             {
                 if (res.IsSuccessStatusCode)
                 {

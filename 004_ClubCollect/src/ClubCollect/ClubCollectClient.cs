@@ -149,9 +149,9 @@ namespace MELROFEN.Client
 
                     return new ApiResponse() { HttpStatusCode = -1, Content = "Auth required" };
                 }
-                catch
+                catch (Exception ex)
                 {
-                    return null;
+                    return new ApiResponse() { HttpStatusCode = -1, Content = ex.Message };
                 }
             }
         }

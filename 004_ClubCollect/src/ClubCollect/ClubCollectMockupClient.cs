@@ -10,7 +10,7 @@ namespace MELROFEN.Client.COM
     [ProgId("MELROFEN.ClubCollectMockupClient")]
     public class ClubCollectMockupClient : IClubCollectClient
     {
-        private AuthenticateResponse _auth;
+        private AuthenticateResponse _auth = new AuthenticateResponse();
 
         /// <summary>
         /// Authentifizieren gegen webapi. Vor allen anderen Anfragen aufrufen. Achtung Assembly muss von [ComVisible(true)] sein.
