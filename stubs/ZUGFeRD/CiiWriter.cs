@@ -141,7 +141,8 @@ namespace s2industries.ZUGFeRD
                     Text("CityName", p.City),
                     Text("CountryID", p.Country.ToString())),
                 Group("URIUniversalCommunication",
-                    Text("URIID", p.ElectronicAddress, p.ElectronicAddressScheme.ToString())),
+                    Text("URIID", p.ElectronicAddress, p.ElectronicAddressScheme == ElectronicAddressSchemeIdentifiers.LeitwegID
+                        ? "0204" : p.ElectronicAddressScheme.ToString())),
                 p.TaxRegistrations.Select(r =>
                     Group("SpecifiedTaxRegistration", Text("ID", r.Value, r.Key.ToString()))));
         }

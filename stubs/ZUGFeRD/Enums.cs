@@ -19,7 +19,8 @@ namespace s2industries.ZUGFeRD
 
     public enum TaxRegistrationSchemeID { FC, VA }
 
-    public enum ElectronicAddressSchemeIdentifiers { EM, XX }
+    /// <summary>EAS codes; LeitwegID is written as its code 0204.</summary>
+    public enum ElectronicAddressSchemeIdentifiers { EM, XX, LeitwegID = 204 }
 
     /// <summary>VATEX codes; written with '-' in place of '_'.</summary>
     public enum TaxExemptionReasonCodes { VATEX_EU_O }

@@ -49,6 +49,14 @@ namespace SELSANEX.Invoices.Tests
             AssertIsTheInvoice(reader);
         }
 
+        [Fact]
+        public void LeitwegIdIsTheBuyersElectronicAddressWithScheme0204()
+        {
+            string xml = Path.Combine(_dir, "R-2024-017.xml");
+            Ok(NewInvoice().SaveAsXML(xml));
+            Assert.Contains("<ram:URIID schemeID=\"0204\">04011000-12345-03</ram:URIID>", File.ReadAllText(xml));
+        }
+
         [Theory]
         [InlineData(true, false)]   // compressed, /Length given directly
         [InlineData(false, true)]   // uncompressed, /Length as a reference to another object

@@ -62,6 +62,25 @@ namespace SELSANEX.Tests
             Assert.Equal(StatusCode.FileNotFound, result.Result);
         }
 
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void PutFile_ToPlainFileName_LandsInCurrentDirectory(bool move)
+        {
+            string cwd = Directory.GetCurrentDirectory();
+            File.WriteAllText(Path.Combine(_dir, "beleg.txt"), "Beleg 1");
+            Directory.SetCurrentDirectory(_dir);
+            try
+            {
+                Assert.Equal(StatusCode.Ok, new FilesystemClient().PutFile("beleg.txt", "kopie.txt", move).Result);
+                Assert.Equal("Beleg 1", File.ReadAllText(Path.Combine(_dir, "kopie.txt")));
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
+            }
+        }
+
         [Fact]
         public void DeleteDirectory_OfMissingOrFilledDirectory_AnswersItsCode()
         {

@@ -120,6 +120,7 @@ namespace SELSANEX.Services.Service
                 var data = await container.GetBlobClient(blobId).DownloadAsync();
                 var progress = new CopyProgressInfo();
                 progress.BytesTransferedChanged += (sender, e) => OnProgressChanged(sender, e.Processedbytes);
+                using (data.Value)
                 using (var fileStream = System.IO.File.Create(tgtfile))
                 {
                     await data.Value.Content.CopyToAsync(fileStream, 81920, progress);

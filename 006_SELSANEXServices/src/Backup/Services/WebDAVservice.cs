@@ -95,7 +95,7 @@ namespace SELSANEX.Services.Service
                     {
                         using (FileStream fs = File.OpenRead(srcfile))
                         {
-                            await fs.CopyToAsync(ms, bufferSize, progress);
+                            await fs.CopyToAsync(ms, bufferSize);
                             ms.Seek(0, SeekOrigin.Begin);
                             var res = await client.PutFile(fullFileUrl, ms);
                             if(!res.IsSuccessful)
@@ -105,6 +105,7 @@ namespace SELSANEX.Services.Service
                                 else
                                     throw new IOException("Datei kann nicht erstellt werden");
                             }
+                            progress.BytesTransfered = ms.Length;
                             ms.Close();
                             fs.Close();
                         }
@@ -236,21 +237,24 @@ namespace SELSANEX.Services.Service
                     CopyProgressInfo progress = new CopyProgressInfo();
 
                     var response = await client.GetRawFile(srcUri);
-                    if (response.IsSuccessful)
+                    using (response.Stream)
                     {
-                        using(FileStream fs = new FileStream(tgtfile, FileMode.Create))
+                        if (response.IsSuccessful)
                         {
-                            progress.BytesTransferedChanged += OnProgressChanged;
-                            response.Stream.CopyTo(fs, bufferSize, progress);
-                            fs.Close();
+                            using(FileStream fs = new FileStream(tgtfile, FileMode.Create))
+                            {
+                                progress.BytesTransferedChanged += OnProgressChanged;
+                                response.Stream.CopyTo(fs, bufferSize, progress);
+                                fs.Close();
+                            }
                         }
-                    }
-                    else
-                    {
-                        if (response.StatusCode == 401)
-                            throw new UnauthorizedAccessException();
                         else
-                            throw new IOException("Datei kann nicht heruntergeladen werden");
+                        {
+                            if (response.StatusCode == 401)
+                                throw new UnauthorizedAccessException();
+                            else
+                                throw new IOException("Datei kann nicht heruntergeladen werden");
+                        }
                     }
                 }
             }

@@ -18,7 +18,7 @@ namespace SELSANEX.Services.Service
 
                 var targetdir = Path.GetDirectoryName(target);
 
-                if (!Directory.Exists(targetdir))
+                if (!string.IsNullOrEmpty(targetdir) && !Directory.Exists(targetdir))
                 {
                     Directory.CreateDirectory(targetdir);
                 }
@@ -72,7 +72,7 @@ namespace SELSANEX.Services.Service
 
                 var targetdir = Path.GetDirectoryName(target);
 
-                if (!Directory.Exists(targetdir))
+                if (!string.IsNullOrEmpty(targetdir) && !Directory.Exists(targetdir))
                 {
                     Directory.CreateDirectory(targetdir);
                 }

@@ -2,6 +2,7 @@ using Minio;
 using Minio.DataModel;
 using Minio.DataModel.Args;
 using Minio.Exceptions;
+using Minio.Helper;
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -65,10 +66,11 @@ namespace SELSANEX.Services.Service
                     {
                         var fileSize = fs.Length;
 
-                        await fs.CopyToAsync(ms, bufferSize, progress).ConfigureAwait(false);
+                        await fs.CopyToAsync(ms, bufferSize).ConfigureAwait(false);
                         ms.Seek(0, SeekOrigin.Begin);
 
-                        await _minio.PutObjectAsync(new PutObjectArgs().WithBucket(_bucket).WithObject(objId).WithStreamData(ms).WithObjectSize(fileSize))
+                        await _minio.PutObjectAsync(new PutObjectArgs().WithBucket(_bucket).WithObject(objId).WithStreamData(ms).WithObjectSize(fileSize)
+                            .WithProgress(new SyncProgress<ProgressReport>(p => progress.BytesTransfered = p.TotalBytesTransferred)))
                             .ConfigureAwait(false);
 
                         fs.Close();

@@ -515,7 +515,7 @@ namespace SELSANEX.Services.Service
             if (_inv.LeitwegId.Length > 0)
             {
                 d.ReferenceOrderNo = _inv.LeitwegId; // BT-10
-                d.SetBuyerElectronicAddress(_inv.LeitwegId, ElectronicAddressSchemeIdentifiers.XX);
+                d.SetBuyerElectronicAddress(_inv.LeitwegId, ElectronicAddressSchemeIdentifiers.LeitwegID);
             }
 
             if (_inv.DeliveryDate != null) d.ActualDeliveryDate = _inv.DeliveryDate; // BT-72
