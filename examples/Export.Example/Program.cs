@@ -16,7 +16,7 @@ namespace Export.Example
     {
         private static int Main(string[] args)
         {
-            if (args.Length < 3)
+            if (args.Length < 3 || (args[0] != "svg" && args.Length < 5))
             {
                 Console.WriteLine("usage: Export.Example JOB ARGS...\n" +
                     "  word OUT.docx PICTURE.png TEXT1 TEXT2 [WIDTH_MM HEIGHT_MM]\n" +

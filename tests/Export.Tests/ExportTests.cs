@@ -3,8 +3,11 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Validation;
 using evrilix.ListLabel.Export;
 using evrilix.ListLabel.Export.Interop;
+using evrilix.ListLabel.Export.PowerPoint.Properties;
+using evrilix.ListLabel.Export.Word.Properties;
 using SkiaSharp;
 using Xunit;
 using A = DocumentFormat.OpenXml.Drawing;
@@ -107,6 +110,137 @@ namespace Export.Tests
             Assert.Equal(2, body.Descendants<DocumentFormat.OpenXml.Drawing.Pictures.Picture>().Count());
             Assert.Equal(2, document.MainDocumentPart.AlternativeFormatImportParts.Count());
             Assert.Equal(11907U, body.GetFirstChild<W.SectionProperties>().GetFirstChild<W.PageSize>().Width.Value);
+        }
+
+        // Word job with one table of one row; each action adds a cell (job, table) and its content.
+        // Returns the properties of the cells written and their schema errors.
+        private (string[] Errors, W.TableCellProperties[] Cells) WordTable(params Action<int, int>[] cells)
+        {
+            string path = Path.Combine(_folder, "table.docx");
+            int job = WordOpen(), otherTable;
+            Assert.Equal(1, ((delegate* unmanaged[Stdcall]<int, IntPtr, int>)&WordNativeExports.CreateDocument)(job, _engine.Text(path)));
+            int table = (int)((delegate* unmanaged[Stdcall]<int, int, int, IntPtr, IntPtr, IntPtr, long>)&WordNativeExports.AddTable)(job, 0, 1, _engine.Text("table1"), _engine.Props(Engine.Rect(10000, 10000, 90000, 10000, 0)), (IntPtr)(&otherTable));
+            Assert.Equal(0, ((delegate* unmanaged[Stdcall]<int, int, int, IntPtr, long>)&WordNativeExports.AddRow)(job, table, 0, _engine.Props(Engine.Rect(10000, 10000, 90000, 10000))));
+            foreach (Action<int, int> cell in cells)
+                cell(job, table);
+            Assert.Equal(1, ((delegate* unmanaged[Stdcall]<int, int, int>)&WordNativeExports.SaveTable)(job, table));
+            Assert.Equal(1, ((delegate* unmanaged[Stdcall]<int, uint, int>)&WordNativeExports.SavePage)(job, 2));
+            Assert.Equal(1, ((delegate* unmanaged[Stdcall]<int, int>)&WordNativeExports.SaveDocument)(job));
+            Assert.Equal(1, ((delegate* unmanaged[Stdcall]<int, int>)&WordNativeExports.JobClose)(job));
+
+            using var document = WordprocessingDocument.Open(path, false);
+            W.TableCellProperties[] written = document.MainDocumentPart.Document.Body.Descendants<W.TableCellProperties>().Select(p => (W.TableCellProperties)p.CloneNode(true)).ToArray();
+            return (written.SelectMany(p => new OpenXmlValidator().Validate(p)).Select(e => e.Description).ToArray(), written);
+        }
+
+        private void WordCell(int job, int table, RectProperties cell)
+        {
+            Assert.Equal(0, ((delegate* unmanaged[Stdcall]<int, int, IntPtr, long>)&WordNativeExports.AddCell)(job, table, _engine.Props(cell)));
+        }
+
+        [Fact]
+        public void WordTable_MergedAndRotatedCells_WriteValidCellProperties()
+        {
+            ParagraphProperties rotated = Engine.Paragraph("First line\nSecond line");
+            rotated.rotation = 90;
+            RectProperties start = Engine.Rect(10000, 10000, 30000, 10000), next = Engine.Rect(40000, 10000, 30000, 10000);
+            start.rowSpan = 2;
+            next.verticalMerge = true;
+
+            var (errors, cells) = WordTable(
+                (job, table) =>
+                {
+                    WordCell(job, table, start);
+                    Assert.Equal(0, ((delegate* unmanaged[Stdcall]<int, IntPtr, long>)&WordNativeExports.AddTextToCell)(job, _engine.Props(rotated)));
+                },
+                (job, table) =>
+                {
+                    WordCell(job, table, next);
+                    foreach (string line in new[] { "First line", "Second line" })
+                        Assert.Equal(0, ((delegate* unmanaged[Stdcall]<int, IntPtr, double, long>)&WordNativeExports.AddLineProperty)(job, _engine.Text(line), 0));
+                    Assert.Equal(0, ((delegate* unmanaged[Stdcall]<int, IntPtr, long>)&WordNativeExports.WriteLineProperties)(job, _engine.Props(rotated)));
+                });
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { 1, 1 }, cells.Select(c => c.Elements<W.TextDirection>().Count()));
+            Assert.Equal(W.MergedCellValues.Restart, cells[0].VerticalMerge.Val.Value);
+            Assert.Null(cells[1].VerticalMerge.Val);
+        }
+
+        [Fact]
+        public void WordTable_CellWidthLessLeftAndRightBorders()
+        {
+            RectProperties cell = Engine.Rect(10000, 10000, 30000, 10000);
+            cell.borderWeightLeft = cell.borderWeightRight = 8; // eighths of a point: 1 pt = 0.3527 mm each
+
+            var (_, cells) = WordTable((job, table) => WordCell(job, table, cell));
+
+            Assert.Equal("1662", cells.Single().TableCellWidth.Width.Value); // (30 - 2 * 0.3527) mm in dxa, rounded to even
+        }
+
+        [Theory]
+        [InlineData(1.3, 1.3)]
+        [InlineData(1.25, 1.3)]
+        [InlineData(4.0, 4.0)]
+        public void RoundToCeiling_RoundsUpToTenths(double value, double expected)
+        {
+            Assert.Equal(expected, UnitConverter.RoundToCeiling(value));
+        }
+
+        [Fact]
+        public void CellAndTableWidths_AreWholeDxa()
+        {
+            var margin = new PropertyCellMargin();
+            margin.Set(10, 10, 10, 10);
+            var cellProperties = new W.TableCellProperties();
+            margin.Serialize(cellProperties);
+            new PropertyCellWidth { CellWidth = 10 }.Serialize(cellProperties);
+            var tableProperties = new W.TableProperties();
+            new PropertyTableWidth { TableWidth = 10 }.Serialize(tableProperties);
+            tableProperties.Append(new WordPropertyTableWidth { TableWidth = 10 }.Serialize());
+
+            Assert.Equal(new[] { "567", "567", "567", "567" }, cellProperties.TableCellMargin.Elements<W.TableWidthType>().Select(w => w.Width.Value));
+            Assert.Equal("567", cellProperties.TableCellWidth.Width.Value); // 10 mm
+            Assert.Equal(new[] { "567", "567" }, tableProperties.Elements<W.TableWidth>().Select(w => w.Width.Value));
+        }
+
+        [Fact]
+        public void OpenXmlTable_WritesGridWidthAndMergedCells()
+        {
+            var table = new OpenXmlTable();
+            table.SetGridList(new System.Collections.Generic.List<double> { 0, 1000, 3000 });
+            table.TableWidth.TableWidth = 10;
+            OpenXmlRow row = table.AddRow();
+            row.AddCell().RowSpan = 2;
+            row.AddCell().VerticalMerge = true;
+            var body = new W.Body();
+
+            table.Serialize(body);
+
+            W.Table written = body.GetFirstChild<W.Table>();
+            Assert.Equal(new[] { "1000", "2000" }, written.GetFirstChild<W.TableGrid>().Elements<W.GridColumn>().Select(c => c.Width.Value));
+            Assert.Equal("567", written.GetFirstChild<W.TableProperties>().TableWidth.Width.Value);
+            Assert.Equal(new[] { "restart", "continue" }, written.Descendants<W.TableCellProperties>().Select(p => p.VerticalMerge?.Val?.InnerText));
+            Assert.Empty(new OpenXmlValidator().Validate(body));
+        }
+
+        [Fact]
+        public void WordImageProperties_SerializeThroughBase_WritesImageShape()
+        {
+            WordPropertiesBase properties = new WordPropertiesImage();
+
+            var shape = (Wps.ShapeProperties)properties.Serialize();
+
+            Assert.Null(shape.GetFirstChild<A.Outline>()); // the rectangle's stroke
+            Assert.Null(shape.BlackWhiteMode);
+        }
+
+        [Fact]
+        public void PowerPointPosition_WritesRotation()
+        {
+            var position = new PowerPointPropertyPosition(0, 0, 36000, 36000, 90);
+
+            Assert.Equal(5400000, position.Serialize().Rotation.Value); // 60000ths of a degree
         }
 
         [Fact]

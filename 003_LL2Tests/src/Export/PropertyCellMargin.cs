@@ -28,10 +28,10 @@ namespace evrilix.ListLabel.Export
         public void Serialize(DocumentFormat.OpenXml.OpenXmlElement element)
         {
             TableCellMargin tableCellMargin = new TableCellMargin();
-            TopMargin topMargin = new TopMargin() { Width = ((StringValue)((UnitConverter.MillimeterToDxa(_marginTop)).ToString().Replace(',', '.'))), Type = TableWidthUnitValues.Dxa };
-            LeftMargin leftMargin = new LeftMargin() { Width = ((StringValue)((UnitConverter.MillimeterToDxa(_marginLeft)).ToString().Replace(',', '.'))), Type = TableWidthUnitValues.Dxa };
-            BottomMargin bottomMargin = new BottomMargin() { Width = ((StringValue)((UnitConverter.MillimeterToDxa(_marginBottom)).ToString().Replace(',', '.'))), Type = TableWidthUnitValues.Dxa };
-            RightMargin rightMargin = new RightMargin() { Width = ((StringValue)((UnitConverter.MillimeterToDxa(_marginRight)).ToString().Replace(',', '.'))), Type = TableWidthUnitValues.Dxa };
+            TopMargin topMargin = new TopMargin() { Width = ((StringValue)(Math.Round(UnitConverter.MillimeterToDxa(_marginTop)).ToString().Replace(',', '.'))), Type = TableWidthUnitValues.Dxa };
+            LeftMargin leftMargin = new LeftMargin() { Width = ((StringValue)(Math.Round(UnitConverter.MillimeterToDxa(_marginLeft)).ToString().Replace(',', '.'))), Type = TableWidthUnitValues.Dxa };
+            BottomMargin bottomMargin = new BottomMargin() { Width = ((StringValue)(Math.Round(UnitConverter.MillimeterToDxa(_marginBottom)).ToString().Replace(',', '.'))), Type = TableWidthUnitValues.Dxa };
+            RightMargin rightMargin = new RightMargin() { Width = ((StringValue)(Math.Round(UnitConverter.MillimeterToDxa(_marginRight)).ToString().Replace(',', '.'))), Type = TableWidthUnitValues.Dxa };
 
             tableCellMargin.Append(topMargin);
             tableCellMargin.Append(leftMargin);

@@ -25,7 +25,7 @@ namespace evrilix.ListLabel.Export
             TableCellWidth cellWidth = new TableCellWidth()
             {
                 Type = (_cellWidth == 0 ? TableWidthUnitValues.Auto : TableWidthUnitValues.Dxa),
-                Width = ((StringValue)((UnitConverter.MillimeterToDxa(_cellWidth)).ToString().Replace(',', '.')))
+                Width = ((StringValue)(Math.Round(UnitConverter.MillimeterToDxa(_cellWidth)).ToString().Replace(',', '.')))
             };
 
             element.Append(cellWidth);

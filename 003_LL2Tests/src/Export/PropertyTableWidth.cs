@@ -28,7 +28,7 @@ namespace evrilix.ListLabel.Export
             TableWidth tableWidth = new TableWidth()
             {
                 Type = (_tableWidth == 0 ? TableWidthUnitValues.Auto : TableWidthUnitValues.Dxa),
-                Width = ((StringValue)((UnitConverter.MillimeterToDxa(_tableWidth)).ToString().Replace(',', '.')))
+                Width = ((StringValue)(Math.Round(UnitConverter.MillimeterToDxa(_tableWidth)).ToString().Replace(',', '.')))
             };
 
             element.Append(tableWidth);

@@ -80,16 +80,19 @@ namespace evrilix.ListLabel.Export.PowerPoint
 
         public static void JobClosePP([MarshalAs(UnmanagedType.I4)] Int32 job)
         {
-            try
+            lock (_lockForConfigs)
             {
-                _configs[job].ExportTraceListener.WriteLine("JobClose SUCEEDED PowerPoint -> " + job);
-                _configs[job].ExportTraceListener.Dispose();
-                _configs[job].ProgressManager = null;
-                _configs.Remove(job);
-            }
-            catch (Exception ex)
-            {
-                LogExceptionDetails(ex, job);
+                try
+                {
+                    _configs[job].ExportTraceListener.WriteLine("JobClose SUCEEDED PowerPoint -> " + job);
+                    _configs[job].ExportTraceListener.Dispose();
+                    _configs[job].ProgressManager = null;
+                    _configs.Remove(job);
+                }
+                catch (Exception ex)
+                {
+                    LogExceptionDetails(ex, job);
+                }
             }
 
 

@@ -219,42 +219,45 @@ namespace evrilix.ListLabel.Export.PowerPoint.Properties
                 element.Append(new OpenXmlElement[] { cellTopBorder });
             }
 
-            BottomBorderLineProperties cellBottomBorder = new BottomBorderLineProperties()
+            if (BorderBottom.Size > 0)
             {
-                Width = Convert.ToInt32(BorderBottom.Size),
-                CapType = LineCapValues.Flat,
-                CompoundLineType = CompoundLineValues.Single,
-                Alignment = PenAlignmentValues.Center
-            };
+                BottomBorderLineProperties cellBottomBorder = new BottomBorderLineProperties()
+                {
+                    Width = Convert.ToInt32(BorderBottom.Size),
+                    CapType = LineCapValues.Flat,
+                    CompoundLineType = CompoundLineValues.Single,
+                    Alignment = PenAlignmentValues.Center
+                };
 
-            SolidFill solidFill = new SolidFill();
-            RgbColorModelHex rgbColorModelHex = new RgbColorModelHex() { Val = BorderBottom.Color.ToString(false) };
+                SolidFill solidFill = new SolidFill();
+                RgbColorModelHex rgbColorModelHex = new RgbColorModelHex() { Val = BorderBottom.Color.ToString(false) };
 
-            solidFill.Append(new OpenXmlElement[] { rgbColorModelHex });
+                solidFill.Append(new OpenXmlElement[] { rgbColorModelHex });
 
-            PresetDash presetDash4 = new PresetDash() { Val = PresetLineDashValues.Solid };
-            Round round4 = new Round();
-            HeadEnd headEnd4 = new HeadEnd()
-            {
-                Type = LineEndValues.None,
-                Width = LineEndWidthValues.Large,
-                Length = LineEndLengthValues.Large
-            };
+                PresetDash presetDash4 = new PresetDash() { Val = PresetLineDashValues.Solid };
+                Round round4 = new Round();
+                HeadEnd headEnd4 = new HeadEnd()
+                {
+                    Type = LineEndValues.None,
+                    Width = LineEndWidthValues.Large,
+                    Length = LineEndLengthValues.Large
+                };
 
-            TailEnd tailEnd4 = new TailEnd()
-            {
-                Type = LineEndValues.None,
-                Width = LineEndWidthValues.Large,
-                Length = LineEndLengthValues.Large
-            };
+                TailEnd tailEnd4 = new TailEnd()
+                {
+                    Type = LineEndValues.None,
+                    Width = LineEndWidthValues.Large,
+                    Length = LineEndLengthValues.Large
+                };
 
-            cellBottomBorder.Append(new OpenXmlElement[] { solidFill });
-            cellBottomBorder.Append(new OpenXmlElement[] { presetDash4 });
-            cellBottomBorder.Append(new OpenXmlElement[] { round4 });
-            cellBottomBorder.Append(new OpenXmlElement[] { headEnd4 });
-            cellBottomBorder.Append(new OpenXmlElement[] { tailEnd4 });
+                cellBottomBorder.Append(new OpenXmlElement[] { solidFill });
+                cellBottomBorder.Append(new OpenXmlElement[] { presetDash4 });
+                cellBottomBorder.Append(new OpenXmlElement[] { round4 });
+                cellBottomBorder.Append(new OpenXmlElement[] { headEnd4 });
+                cellBottomBorder.Append(new OpenXmlElement[] { tailEnd4 });
 
-            element.Append(new OpenXmlElement[] { cellBottomBorder });
+                element.Append(new OpenXmlElement[] { cellBottomBorder });
+            }
         }
     }
 
@@ -554,6 +557,11 @@ namespace evrilix.ListLabel.Export.PowerPoint.Properties
             if (HorizontalFlip)
             {
                 transform2D.HorizontalFlip = true;
+            }
+
+            if (_rotation != 0)
+            {
+                transform2D.Rotation = Convert.ToInt32(_rotation * 60000); // degrees in 60000ths
             }
 
             Offset offset = new Offset() { X = Convert.ToInt64(_left), Y = Convert.ToInt64(_top) };

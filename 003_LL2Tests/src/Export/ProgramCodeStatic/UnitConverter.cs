@@ -58,7 +58,8 @@ namespace evrilix.ListLabel.Export
             if (fraction == 0)
                 return value;
 
-            fraction *= 10;
+            // rounded first, so that the binary error of the subtraction (1.3 - 1 = 0.30000000000000004) does not count as a further tenth
+            fraction = Math.Round(fraction * 10, 9);
             fraction = Math.Ceiling(fraction);
 
             return (int)value + fraction / 10;

@@ -1,3 +1,4 @@
+using System;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
 
@@ -24,7 +25,7 @@ public sealed class WordPropertyTableWidth
         return new TableWidth
         {
             Type  = _tableWidth == 0 ? TableWidthUnitValues.Auto : TableWidthUnitValues.Dxa,
-            Width = StringValue.FromString(UnitConverter.MillimeterToDxa(_tableWidth).ToString().Replace(',', '.'))
+            Width = StringValue.FromString(Math.Round(UnitConverter.MillimeterToDxa(_tableWidth)).ToString().Replace(',', '.'))
         };
     }
 }

@@ -27,8 +27,12 @@ public static class SvgNativeExports
 
             return success ? 1 : 0;
         }
-        catch
+        catch (Exception ex)
         {
+            if (errorBstrPtr != IntPtr.Zero)
+            {
+                Marshal.WriteIntPtr(errorBstrPtr, Marshal.StringToBSTR(ex.Message));
+            }
             return 0;
         }
     }

@@ -149,9 +149,14 @@ namespace evrilix.ListLabel.Export.PowerPoint
         private void AddImageToSlidePart(SlidePart slidePart, string embedId)
         {
             string imagePartType = string.Empty;
-            if (Path.GetExtension(this.Properties.FileName).Equals(".jpg", System.StringComparison.OrdinalIgnoreCase))
+            string extension = Path.GetExtension(this.Properties.FileName).ToLowerInvariant();
+            if (extension == ".jpg" || extension == ".jpeg")
             {
                 imagePartType = "image/jpeg";
+            }
+            else if (extension == ".gif" || extension == ".bmp")
+            {
+                imagePartType = "image/" + extension.Substring(1);
             }
             else
             {
@@ -161,7 +166,7 @@ namespace evrilix.ListLabel.Export.PowerPoint
             ImagePart imagePart = slidePart.AddNewPart<ImagePart>(
                                   imagePartType, embedId);
 
-            FileStream stream = new FileStream(this.Properties.FileName, FileMode.Open);
+            FileStream stream = new FileStream(this.Properties.FileName, FileMode.Open, FileAccess.Read);
             imagePart.FeedData(stream);
             stream.Close();
         }

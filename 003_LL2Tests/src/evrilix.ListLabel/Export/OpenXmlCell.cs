@@ -71,14 +71,24 @@ namespace evrilix.ListLabel.Export
 
         public void Serialize(DocumentFormat.OpenXml.OpenXmlElement element)
         {
-            if (_cellBorders != null)
+            if (RowSpan > 0 || VerticalMerge)
             {
-                _cellBorders.Serialize(_cellProperties);
+                _verticalMerge = new VerticalMerge() { Val = RowSpan > 0 ? MergedCellValues.Restart : MergedCellValues.Continue };
             }
 
             if (_cellWidth != null)
             {
                 _cellWidth.Serialize(_cellProperties);
+            }
+
+            if (_verticalMerge != null)
+            {
+                _cellProperties.Append(_verticalMerge);
+            }
+
+            if (_cellBorders != null)
+            {
+                _cellBorders.Serialize(_cellProperties);
             }
 
             if (_cellColor != null)
@@ -96,7 +106,6 @@ namespace evrilix.ListLabel.Export
                 TableCellVerticalAlignment verticalAlignment = new TableCellVerticalAlignment() { Val = TableVerticalAlignmentValues.Center };
 
                 _cellProperties.Append(verticalAlignment);
-                _cellProperties.Append(_verticalMerge);
             }
 
             if (_cellProperties != null)

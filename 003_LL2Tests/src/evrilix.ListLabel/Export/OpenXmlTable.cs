@@ -40,6 +40,7 @@ namespace evrilix.ListLabel.Export
 		{
 			if (_tableProperties != null)
 			{
+				_tableWidth.Serialize(_tableProperties);
 				_tableProperties.Append(
 					new DocumentFormat.OpenXml.Wordprocessing.TableIndentation() { Width = 0, Type = DocumentFormat.OpenXml.Wordprocessing.TableWidthUnitValues.Dxa });
 
@@ -54,6 +55,8 @@ namespace evrilix.ListLabel.Export
 
 				_table.Append(_tableProperties);
 			}
+
+			_table.Append(_tableGrid);
 
 			// add all rows
 			foreach (OpenXmlRow tableRow in _rows)

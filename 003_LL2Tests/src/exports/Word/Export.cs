@@ -145,25 +145,28 @@ namespace evrilix.ListLabel.Export.Word
         // Set progress manager
         public static void SetProgressManager([MarshalAs(UnmanagedType.I4)] int job, [MarshalAs(UnmanagedType.IUnknown)] object progressManager)
         {
-            try
+            lock (_lockForConfigs)
             {
-                _configs[job].ExportTraceListener.WriteLine(">> SetProgressManager");
-
-                if (_configs.ContainsKey(job))
+                try
                 {
-                    _configs[job].ProgressManager = (ILlProgressManager)progressManager;
-                    if (_configs[job].ProgressManager != null)
-                    {
-                        _configs[job].ProgressManager.AddProgressSection(10, ref _configs[job].ProgressManagerId);
-                    }
-                }
+                    _configs[job].ExportTraceListener.WriteLine(">> SetProgressManager");
 
-                _configs[job].ExportTraceListener.WriteLine("<< SetProgressManager");
-            }
-            catch (Exception ex)
-            {
-                LogExceptionDetails(ex, job);
-                throw;
+                    if (_configs.ContainsKey(job))
+                    {
+                        _configs[job].ProgressManager = (ILlProgressManager)progressManager;
+                        if (_configs[job].ProgressManager != null)
+                        {
+                            _configs[job].ProgressManager.AddProgressSection(10, ref _configs[job].ProgressManagerId);
+                        }
+                    }
+
+                    _configs[job].ExportTraceListener.WriteLine("<< SetProgressManager");
+                }
+                catch (Exception ex)
+                {
+                    LogExceptionDetails(ex, job);
+                    throw;
+                }
             }
         }
 
@@ -287,28 +290,31 @@ namespace evrilix.ListLabel.Export.Word
         {
             bool ret = false;
 
-            try
+            lock (_lockForConfigs)
             {
-                if (_configs.ContainsKey(job))
+                try
                 {
-					_configs[job].ExportTraceListener.WriteLine(">>> SaveDocument");
-                    _configs[job].ExportTraceListener.WriteLine(">>> Orientation: " + _configs[job].Document.PageProperties.Orientation.ToString());
-                    _configs[job].Document.FinishDocument();
-                    _configs[job].Document.SaveDocument();
-
-                    if (_configs[job].ProgressManager != null)
+                    if (_configs.ContainsKey(job))
                     {
-                        _configs[job].ProgressManager.SetProgress(_configs[job].ProgressManagerId, Convert.ToInt32(100), null);
-                    }
+						_configs[job].ExportTraceListener.WriteLine(">>> SaveDocument");
+                        _configs[job].ExportTraceListener.WriteLine(">>> Orientation: " + _configs[job].Document.PageProperties.Orientation.ToString());
+                        _configs[job].Document.FinishDocument();
+                        _configs[job].Document.SaveDocument();
 
-                    ret = true;
-					_configs[job].ExportTraceListener.WriteLine("<< SaveDocument");
+                        if (_configs[job].ProgressManager != null)
+                        {
+                            _configs[job].ProgressManager.SetProgress(_configs[job].ProgressManagerId, Convert.ToInt32(100), null);
+                        }
+
+                        ret = true;
+						_configs[job].ExportTraceListener.WriteLine("<< SaveDocument");
+                    }
                 }
-            }
-            catch (Exception ex)
-            {
-                LogExceptionDetails(ex, job);
-                throw;
+                catch (Exception ex)
+                {
+                    LogExceptionDetails(ex, job);
+                    throw;
+                }
             }
 
             return ret;
@@ -337,29 +343,32 @@ namespace evrilix.ListLabel.Export.Word
         {
             bool ret = false;
 
-            try
+            lock (_lockForConfigs)
             {
-                if (_configs.ContainsKey(job))
+                try
                 {
-					_configs[job].ExportTraceListener.WriteLine(">>> SavePage");
-
-                    if (_configs[job].CurrentWordPage != null)
+                    if (_configs.ContainsKey(job))
                     {
-                        _configs[job].CurrentWordPage.AppendPageBreak();                        
-                        _configs[job].Document.SaveCurrentPage(_configs[job].CurrentWordPage);
+						_configs[job].ExportTraceListener.WriteLine(">>> SavePage");
+
+                        if (_configs[job].CurrentWordPage != null)
+                        {
+                            _configs[job].CurrentWordPage.AppendPageBreak();                        
+                            _configs[job].Document.SaveCurrentPage(_configs[job].CurrentWordPage);
+                        }
+
+                        _configs[job].CurrentWordPage = new WordPage();
+                        _configs[job].LastPageNo = nextPageNumber;
+
+                        ret = true;
+						_configs[job].ExportTraceListener.WriteLine("<<< SavePage");
                     }
-
-                    _configs[job].CurrentWordPage = new WordPage();
-                    _configs[job].LastPageNo = nextPageNumber;
-
-                    ret = true;
-					_configs[job].ExportTraceListener.WriteLine("<<< SavePage");
                 }
-            }
-            catch (Exception ex)
-            {
-                LogExceptionDetails(ex, job);
-                throw;
+                catch (Exception ex)
+                {
+                    LogExceptionDetails(ex, job);
+                    throw;
+                }
             }
 
             return ret;
@@ -398,61 +407,64 @@ namespace evrilix.ListLabel.Export.Word
         {
             bool ret = false;
 
-            try
+            lock (_lockForConfigs)
             {
-                if (_configs.ContainsKey(job))
+                try
                 {
-					_configs[job].ExportTraceListener.WriteLine(">>> AddRect");
-
-                    WordRect rect = new WordRect();
-
-                    RectProperties props1 = Marshal.PtrToStructure<RectProperties>(props);
-                    _configs[job].ExportTraceListener.WriteLine("PageNumber: " + props1.pageNo.ToString());
-                    CheckPageNumber(job, props1.pageNo);
-                    rect.Properties.FillType = props1.fillPattern;
-                    _configs[job].ExportTraceListener.WriteLine(">>> FillType " + props1.fillPattern.ToString());
-                    switch (props1.fillPattern)
+                    if (_configs.ContainsKey(job))
                     {
-                        case 1: //solid
-                            rect.Properties.PropertyFill.FillType = FillTypeValues.Solid;
-                            rect.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)props1.backgroundFillPatternColor));
-                            break;
-                        case 2: // Vertical pattern
-                        case 3: // Horizontal pattern
-                            rect.Properties.PropertyFill.FillType = FillTypeValues.GradientHorizontal;
-                            rect.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)props1.backgroundFillPatternColor));
-                            rect.Properties.PropertyFill.FillColor2 = new HexColor(ColorTranslator.FromWin32((int)props1.foregroundFillPatternColor));
-                            break;
-                        default:
-                            break;
+						_configs[job].ExportTraceListener.WriteLine(">>> AddRect");
+
+                        WordRect rect = new WordRect();
+
+                        RectProperties props1 = Marshal.PtrToStructure<RectProperties>(props);
+                        _configs[job].ExportTraceListener.WriteLine("PageNumber: " + props1.pageNo.ToString());
+                        CheckPageNumber(job, props1.pageNo);
+                        rect.Properties.FillType = props1.fillPattern;
+                        _configs[job].ExportTraceListener.WriteLine(">>> FillType " + props1.fillPattern.ToString());
+                        switch (props1.fillPattern)
+                        {
+                            case 1: //solid
+                                rect.Properties.PropertyFill.FillType = FillTypeValues.Solid;
+                                rect.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)props1.backgroundFillPatternColor));
+                                break;
+                            case 2: // Vertical pattern
+                            case 3: // Horizontal pattern
+                                rect.Properties.PropertyFill.FillType = FillTypeValues.GradientHorizontal;
+                                rect.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)props1.backgroundFillPatternColor));
+                                rect.Properties.PropertyFill.FillColor2 = new HexColor(ColorTranslator.FromWin32((int)props1.foregroundFillPatternColor));
+                                break;
+                            default:
+                                break;
+                        }
+
+                        // Add border.
+
+                        if (props1.borderWeightLeft != 0)
+                        {
+                            rect.Properties.StrokeWeight = (((props1.borderWeightLeft / 10.0F) * 360000F));
+                            rect.Properties.StrokeColor = new HexColor(ColorTranslator.FromWin32((int)props1.borderColorLeft));
+                        }
+
+                        // Position the rectangle.
+                        double rectLeft = WordConverter.ConvertToEMUS(props1.left);
+                        double rectTop = WordConverter.ConvertToEMUS(props1.top);
+                        double rectWidth = WordConverter.ConvertToEMUS((props1.right - props1.left));
+                        double rectHeight = WordConverter.ConvertToEMUS((props1.bottom - props1.top));
+                        _configs[job].ExportTraceListener.WriteLine(">>> rectLeft " + rectLeft.ToString());
+                        _configs[job].ExportTraceListener.WriteLine(">>> rectTop " + rectTop.ToString());
+                        rect.Properties.Position.Set(rectLeft, rectTop, rectWidth, rectHeight);
+
+                        _configs[job].CurrentWordPage.AppendElement(rect.Properties, rect.Serialize());
+                        ret = true;
+						_configs[job].ExportTraceListener.WriteLine("<<< AddRect");
                     }
-
-                    // Add border.
-
-                    if (props1.borderWeightLeft != 0)
-                    {
-                        rect.Properties.StrokeWeight = (((props1.borderWeightLeft / 10.0F) * 360000F));
-                        rect.Properties.StrokeColor = new HexColor(ColorTranslator.FromWin32((int)props1.borderColorLeft));
-                    }
-
-                    // Position the rectangle.
-                    double rectLeft = WordConverter.ConvertToEMUS(props1.left);
-                    double rectTop = WordConverter.ConvertToEMUS(props1.top);
-                    double rectWidth = WordConverter.ConvertToEMUS((props1.right - props1.left));
-                    double rectHeight = WordConverter.ConvertToEMUS((props1.bottom - props1.top));
-                    _configs[job].ExportTraceListener.WriteLine(">>> rectLeft " + rectLeft.ToString());
-                    _configs[job].ExportTraceListener.WriteLine(">>> rectTop " + rectTop.ToString());
-                    rect.Properties.Position.Set(rectLeft, rectTop, rectWidth, rectHeight);
-
-                    _configs[job].CurrentWordPage.AppendElement(rect.Properties, rect.Serialize());
-                    ret = true;
-					_configs[job].ExportTraceListener.WriteLine("<<< AddRect");
                 }
-            }
-            catch (Exception ex)
-            {
-                LogExceptionDetails(ex, job);
-                throw;
+                catch (Exception ex)
+                {
+                    LogExceptionDetails(ex, job);
+                    throw;
+                }
             }
 
             return ret;
@@ -1039,22 +1051,6 @@ namespace evrilix.ListLabel.Export.Word
                         _configs[job].LastTableCell.CellWidth.CellWidth = (w / 1000);
                         _configs[job].ExportTraceListener.WriteLine("Cell width (mm): " + (w / 1000).ToString());
 
-                        if (_configs[job].LastTableCell.CellBorders.AnyXBorderSet()) // Is there a XBorder?
-                        {
-                            // Subtract the width of the borders from the calculated cell width, so that the same table fits:
-                            // Left border
-                            if (_configs[job].LastTableCell.CellBorders.BorderLeft.Size > 0) // Either calculate borderwidth by property for border size or pt->mm
-                            {
-                                _configs[job].LastTableCell.CellWidth.CellWidth -= UnitConverter.PointToMM(_configs[job].LastTableCell.CellBorders.BorderLeft.Size / 8.0);
-                            }
-
-                            // Right border
-                            if (_configs[job].LastTableCell.CellBorders.BorderRight.Size > 0) // Either calculate borderwidth by property for border size or pt->mm
-                            {
-                                _configs[job].LastTableCell.CellWidth.CellWidth -= UnitConverter.PointToMM(_configs[job].LastTableCell.CellBorders.BorderRight.Size / 8.0);
-                            }
-                        }
-
                         _configs[job].ExportTraceListener.WriteLine("GridSpan: " + props1.gridSpan.ToString());
 
                         _configs[job].ExportTraceListener.WriteLine("RowSpan: " + props1.rowSpan.ToString());
@@ -1075,6 +1071,22 @@ namespace evrilix.ListLabel.Export.Word
                         _configs[job].LastTableCell.CellBorders.BorderTop.Color = new HexColor(ColorTranslator.FromWin32((int)props1.borderColorTop));
                         _configs[job].LastTableCell.CellBorders.BorderTop.Type = GetBorderValues(props1.borderTypeTop);
                         _configs[job].LastTableCell.CellBorders.BorderTop.Size = (UInt32)props1.borderWeightTop;
+
+                        if (_configs[job].LastTableCell.CellBorders.AnyXBorderSet()) // Is there a XBorder?
+                        {
+                            // Subtract the width of the borders from the calculated cell width, so that the same table fits:
+                            // Left border
+                            if (_configs[job].LastTableCell.CellBorders.BorderLeft.Size > 0) // Either calculate borderwidth by property for border size or pt->mm
+                            {
+                                _configs[job].LastTableCell.CellWidth.CellWidth -= UnitConverter.PointToMM(_configs[job].LastTableCell.CellBorders.BorderLeft.Size / 8.0);
+                            }
+
+                            // Right border
+                            if (_configs[job].LastTableCell.CellBorders.BorderRight.Size > 0) // Either calculate borderwidth by property for border size or pt->mm
+                            {
+                                _configs[job].LastTableCell.CellWidth.CellWidth -= UnitConverter.PointToMM(_configs[job].LastTableCell.CellBorders.BorderRight.Size / 8.0);
+                            }
+                        }
 
                         
                         _configs[job].LastTableCell.CellMargin.MarginLeft = props1.marginLeft;
@@ -1202,41 +1214,44 @@ namespace evrilix.ListLabel.Export.Word
         public static void SetGrid([MarshalAs(UnmanagedType.I4)] int job, [MarshalAs(UnmanagedType.I4)] int tableID, [MarshalAs(UnmanagedType.I4)] int arraySize, IntPtr props)
         {
 
-            try
+            lock (_lockForConfigs)
             {
-                if (_configs.ContainsKey(job) && _configs[job].Tables.ContainsKey(tableID))
+                try
                 {
-					_configs[job].ExportTraceListener.WriteLine(">>> SetGrid");
-
-                    // unmanaged memory to managed array
-                    double[] managedProps = new double[arraySize];
-                    Marshal.Copy(props, managedProps, 0, arraySize);
-                    // List because LINQ allows remove / add again
-                    List<double> managedList = managedProps.ToList();
-
-                    WordTable table = _configs[job].Tables[tableID];
-                    if (!table.IsSameGridList(managedList))
+                    if (_configs.ContainsKey(job) && _configs[job].Tables.ContainsKey(tableID))
                     {
-                        table.ClearGridList();
-                        // values are given in 1/1000 mm
-                        int arraylength = managedList.Count;
-                        for (int i = 0; i < arraylength; i++)
+						_configs[job].ExportTraceListener.WriteLine(">>> SetGrid");
+
+                        // unmanaged memory to managed array
+                        double[] managedProps = new double[arraySize];
+                        Marshal.Copy(props, managedProps, 0, arraySize);
+                        // List because LINQ allows remove / add again
+                        List<double> managedList = managedProps.ToList();
+
+                        WordTable table = _configs[job].Tables[tableID];
+                        if (!table.IsSameGridList(managedList))
                         {
-                            _configs[job].ExportTraceListener.WriteLine("Before Value: " + managedList[i].ToString());
-                            managedList[i] = (UnitConverter.MillimeterToDxa(managedList[i] / 1000));
-                            _configs[job].ExportTraceListener.WriteLine("After Value: " + managedList[i].ToString());
+                            table.ClearGridList();
+                            // values are given in 1/1000 mm
+                            int arraylength = managedList.Count;
+                            for (int i = 0; i < arraylength; i++)
+                            {
+                                _configs[job].ExportTraceListener.WriteLine("Before Value: " + managedList[i].ToString());
+                                managedList[i] = (UnitConverter.MillimeterToDxa(managedList[i] / 1000));
+                                _configs[job].ExportTraceListener.WriteLine("After Value: " + managedList[i].ToString());
 
+                            }
+                            table.SetGridList(managedList);
                         }
-                        table.SetGridList(managedList);
-                    }
 
-					_configs[job].ExportTraceListener.WriteLine("<<< SetGrid");
+						_configs[job].ExportTraceListener.WriteLine("<<< SetGrid");
+                    }
                 }
-            }
-            catch (Exception ex)
-            {
-                LogExceptionDetails(ex, job);
-                throw;
+                catch (Exception ex)
+                {
+                    LogExceptionDetails(ex, job);
+                    throw;
+                }
             }
         }
 
@@ -1339,7 +1354,7 @@ namespace evrilix.ListLabel.Export.Word
                             if (props1.rotation == 90)
                             {
                                 _configs[job].ExportTraceListener.WriteLine("Rotation -> 90");
-                                _configs[job].LastTableCell.TableCellProperties.Append(new OpenXmlElement[] { new TextDirection() { Val = TextDirectionValues.BottomToTopLeftToRight } });
+                                _configs[job].LastTableCell.TableCellProperties.TextDirection = new TextDirection() { Val = TextDirectionValues.BottomToTopLeftToRight };
                             }
 
                             paragraphs.AddParagraph(paragraphProperty);
@@ -1438,7 +1453,7 @@ namespace evrilix.ListLabel.Export.Word
                             if (props1.rotation == 90)
                             {
                                 _configs[job].ExportTraceListener.WriteLine("Rotation -> 90");
-                                _configs[job].LastTableCell.TableCellProperties.Append(new OpenXmlElement[] {new TextDirection() {Val = TextDirectionValues.BottomToTopLeftToRight}});
+                                _configs[job].LastTableCell.TableCellProperties.TextDirection = new TextDirection() {Val = TextDirectionValues.BottomToTopLeftToRight};
                             }
 
                             paragraphs.AddParagraph(paragraphProperty);
@@ -1466,30 +1481,32 @@ namespace evrilix.ListLabel.Export.Word
 		public static long AddDummyToCell([MarshalAs(UnmanagedType.I4)] int job) {
 			long returnValue = 0;
 
-			try {
-				if (_configs.ContainsKey(job)) {
-					_configs[job].ExportTraceListener.WriteLine(">>> AddDummyToCell");
+			lock (_lockForConfigs) {
+				try {
+					if (_configs.ContainsKey(job)) {
+						_configs[job].ExportTraceListener.WriteLine(">>> AddDummyToCell");
 
-					WordPropertyParagraphs paragraphs = new WordPropertyParagraphs();
+						WordPropertyParagraphs paragraphs = new WordPropertyParagraphs();
 
-					// Hack:
-					// We try to "insert" a dummy which has a font size of 1 pt -> should not be displayed
-					WordTextParagraph paragraphProperty = new WordTextParagraph();
-					paragraphProperty.PropertyFont.FontSize = 1;
-					paragraphProperty.Content = "";
+						// Hack:
+						// We try to "insert" a dummy which has a font size of 1 pt -> should not be displayed
+						WordTextParagraph paragraphProperty = new WordTextParagraph();
+						paragraphProperty.PropertyFont.FontSize = 1;
+						paragraphProperty.Content = "";
 
-					paragraphs.AddParagraph(paragraphProperty);
+						paragraphs.AddParagraph(paragraphProperty);
 
-					foreach (var item in paragraphs.TableSerializeParagraph()) {
-						_configs[job].LastTableCell.AddObjectToCell(item);
+						foreach (var item in paragraphs.TableSerializeParagraph()) {
+							_configs[job].LastTableCell.AddObjectToCell(item);
+						}
+
+						_configs[job].ExportTraceListener.WriteLine("<<< AddDummyToCell");
 					}
-
-					_configs[job].ExportTraceListener.WriteLine("<<< AddDummyToCell");
 				}
-			}
-			catch (Exception ex) {
-				LogExceptionDetails(ex, job);
-				throw;
+				catch (Exception ex) {
+					LogExceptionDetails(ex, job);
+					throw;
+				}
 			}
 
 			return returnValue;
@@ -1522,7 +1539,7 @@ namespace evrilix.ListLabel.Export.Word
 
                         if (props1.borderWeight != 0)
                         {
-                            image.Properties.StrokeWeight = props1.borderWeight;
+                            image.Properties.StrokeWeight = ((props1.borderWeight / 10.0F) * 360000F);
                             image.Properties.StrokeColor = new HexColor(ColorTranslator.FromWin32((int)props1.borderColor));
                         }
 
@@ -1555,24 +1572,27 @@ namespace evrilix.ListLabel.Export.Word
         {
             bool ret = false;
 
-            try
+            lock (_lockForConfigs)
             {
-                if (_configs.ContainsKey(job) && _configs[job].Tables.ContainsKey(table))
+                try
                 {
-                    _configs[job].ExportTraceListener.WriteLine(">>> SaveTable");
-                    _configs[job].ExportTraceListener.WriteLine("TableID: " + table.ToString());
-                    _configs[job].CellCoordinates.Sort();
-                    _configs[job].Tables[table].Serialize();
-                    _configs[job].Cells.Clear();
+                    if (_configs.ContainsKey(job) && _configs[job].Tables.ContainsKey(table))
+                    {
+                        _configs[job].ExportTraceListener.WriteLine(">>> SaveTable");
+                        _configs[job].ExportTraceListener.WriteLine("TableID: " + table.ToString());
+                        _configs[job].CellCoordinates.Sort();
+                        _configs[job].Tables[table].Serialize();
+                        _configs[job].Cells.Clear();
 
-                    ret = true;
-					_configs[job].ExportTraceListener.WriteLine("<<< SaveTable");
+                        ret = true;
+						_configs[job].ExportTraceListener.WriteLine("<<< SaveTable");
+                    }
                 }
-            }
-            catch (Exception ex)
-            {
-                LogExceptionDetails(ex, job);
-                throw;
+                catch (Exception ex)
+                {
+                    LogExceptionDetails(ex, job);
+                    throw;
+                }
             }
 
             return ret;
@@ -1606,7 +1626,7 @@ namespace evrilix.ListLabel.Export.Word
 
                             var col = ColorTranslator.FromWin32((int)props1.borderColorLeft);
                             area.Properties.StrokeColor.Set(col.R, col.G, col.B);
-                            area.Properties.StrokeWeight = props1.borderWeightLeft;
+                            area.Properties.StrokeWeight = ((props1.borderWeightLeft / 10.0F) * 360000F);
 
                             area.Properties.FillType = props1.fillPattern;
                             switch (props1.fillPattern)

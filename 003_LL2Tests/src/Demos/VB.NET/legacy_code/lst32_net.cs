@@ -39,7 +39,7 @@ namespace Windows.Win32
         }
 
         [SupportedOSPlatform("windows5.0")]
-        internal static unsafe int MapWindowPoints(HWND hWndFrom, HWND hWndTo, global::System.ReadOnlySpan<global::System.Drawing.Point> lpPoints)
+        internal static unsafe int MapWindowPoints(HWND hWndFrom, HWND hWndTo, global::System.Span<global::System.Drawing.Point> lpPoints)
         {
             fixed (global::System.Drawing.Point* pLpPoints = &lpPoints.GetPinnableReference())
             {

@@ -159,6 +159,16 @@ namespace evrilix.ListLabel.Export.Word
                         this._cellProperties.Append(gridSpan);
                     }
 
+                    if(this.VerticalMerge != MergeState.None)
+                    {
+                        VerticalMerge verticalMerge = new VerticalMerge();
+                        if (this.VerticalMerge == MergeState.Start)
+                        {
+                            verticalMerge.Val = MergedCellValues.Restart;
+                        }
+                        this._cellProperties.Append(verticalMerge);
+                    }
+
                     if (this._cellBorders != null)
                     {
                         this._cellProperties.Append(this._cellBorders.Serialize());
@@ -172,14 +182,12 @@ namespace evrilix.ListLabel.Export.Word
                     {
                         this._cellProperties.Append(this._cellMargin.Serialize());
                     }
-                    if(this.VerticalMerge != MergeState.None)
+                    // The text direction of rotated text is set before; it belongs after the margins
+                    TextDirection textDirection = this._cellProperties.TextDirection;
+                    if (textDirection != null)
                     {
-                        VerticalMerge verticalMerge = new VerticalMerge();
-                        if (this.VerticalMerge == MergeState.Start)
-                        {
-                            verticalMerge.Val = MergedCellValues.Restart;
-                        }
-                        this._cellProperties.Append(verticalMerge);
+                        textDirection.Remove();
+                        this._cellProperties.Append(textDirection);
                     }
                     if (this._cellVerticalAlignment.AlignmentValue != WordPropertyCellVerticalAlignment.AlignmentValues.Top)
                     {

@@ -18,7 +18,7 @@ namespace evrilix.ListLabel.Export.Word.Properties
 
         }
 
-        public new OpenXmlElement Serialize()
+        public override OpenXmlElement Serialize()
         {
             ShapeProperties shapeProps = new ShapeProperties();
             shapeProps.Append(this.Position.Serialize());
