@@ -53,8 +53,8 @@ namespace SELSANEX.Services.Service
             {
 
                 var container = _blobServiceClient.GetBlobContainerClient(_containerName);
-                var progressHandler = new Progress<long>();
-                progressHandler.ProgressChanged += OnProgressChanged;
+                // reported synchronously: Progress<long> posts to the thread pool, out of order and after the upload has ended
+                var progressHandler = new Minio.Helper.SyncProgress<long>(bytes => OnProgressChanged(this, bytes));
 
                 using (FileStream fs = System.IO.File.OpenRead(srcFile))
                 {
