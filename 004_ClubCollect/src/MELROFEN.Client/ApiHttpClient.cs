@@ -26,10 +26,10 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<HttpResponseMessage> GetUrl(string url)
         {
-            Uri rec = new Uri(url, UriKind.Absolute);
-            HttpResponseMessage httpresp = await Client.GetAsync(rec);
-            httpresp.EnsureSuccessStatusCode();
-            return httpresp;
+            Uri uri = new Uri(url, UriKind.Absolute);
+            HttpResponseMessage response = await Client.GetAsync(uri);
+            response.EnsureSuccessStatusCode();
+            return response;
         }
 
 
@@ -50,8 +50,8 @@ namespace MELROFEN.Client
             {
                 if (response.IsSuccessStatusCode)
                 {
-                    var readAsStringAsync = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                    return JsonConvert.DeserializeObject<RegisterProductResponse>(readAsStringAsync);
+                    var json = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    return JsonConvert.DeserializeObject<RegisterProductResponse>(json);
                 }
 
                 return new RegisterProductResponse();
@@ -79,21 +79,21 @@ namespace MELROFEN.Client
             {
                 if (response.IsSuccessStatusCode)
                 {
-                    var readAsStringAsync = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                    var reqresponse = JsonConvert.DeserializeObject<AuthenticateResponse>(readAsStringAsync);
-                    reqresponse.StatusCode = (int)response.StatusCode;
+                    var json = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    var authResponse = JsonConvert.DeserializeObject<AuthenticateResponse>(json);
+                    authResponse.StatusCode = (int)response.StatusCode;
 
                     //check if result contains crucial parts from response
-                    if (!String.IsNullOrEmpty(reqresponse.Token) && !String.IsNullOrEmpty(reqresponse.CompanyID))
+                    if (!String.IsNullOrEmpty(authResponse.Token) && !String.IsNullOrEmpty(authResponse.CompanyID))
                     {
-                        reqresponse.Success = true;
+                        authResponse.Success = true;
                     }
                     else
                     {
-                        reqresponse.Success = false;
+                        authResponse.Success = false;
                     }
 
-                    return reqresponse;
+                    return authResponse;
                 }
                 return new AuthenticateResponse() { StatusCode = (int)response.StatusCode, Success = false };
             }

@@ -35,21 +35,21 @@ namespace MELROFEN.Client
             {
                 if (response.IsSuccessStatusCode)
                 {
-                    var readAsStringAsync = await response.Content.ReadAsStringAsync();
-                    var reqresponse = JsonConvert.DeserializeObject<AuthenticateResponse>(readAsStringAsync);
-                    reqresponse.StatusCode = (int)response.StatusCode;
+                    var json = await response.Content.ReadAsStringAsync();
+                    var authResponse = JsonConvert.DeserializeObject<AuthenticateResponse>(json);
+                    authResponse.StatusCode = (int)response.StatusCode;
 
                     //check if result contains crucial parts from response
-                    if (!String.IsNullOrEmpty(reqresponse.Token) && !String.IsNullOrEmpty(reqresponse.CompanyID))
+                    if (!String.IsNullOrEmpty(authResponse.Token) && !String.IsNullOrEmpty(authResponse.CompanyID))
                     {
-                        reqresponse.Success = true;
+                        authResponse.Success = true;
                     }
                     else
                     {
-                        reqresponse.Success = false;
+                        authResponse.Success = false;
                     }
 
-                    return reqresponse;
+                    return authResponse;
                 }
                 return new AuthenticateResponse() { StatusCode = (int)response.StatusCode, Success = false };
             }
@@ -76,8 +76,8 @@ namespace MELROFEN.Client
             {
                 if (response.IsSuccessStatusCode)
                 {
-                    var readAsStringAsync = await response.Content.ReadAsStringAsync();
-                    return JsonConvert.DeserializeObject<CompanyGetResponse>(readAsStringAsync);
+                    var json = await response.Content.ReadAsStringAsync();
+                    return JsonConvert.DeserializeObject<CompanyGetResponse>(json);
                 }
                 return null;
             }         
@@ -107,8 +107,8 @@ namespace MELROFEN.Client
             {
                 if (response.IsSuccessStatusCode)
                 {
-                    var readAsStringAsync = await response.Content.ReadAsStringAsync();
-                    return JsonConvert.DeserializeObject<ImportGetResponse>(readAsStringAsync);
+                    var json = await response.Content.ReadAsStringAsync();
+                    return JsonConvert.DeserializeObject<ImportGetResponse>(json);
 
                 }
                 return null;
@@ -139,8 +139,8 @@ namespace MELROFEN.Client
             {
                 if (res.IsSuccessStatusCode)
                 {
-                    var readAsStringAsync = await res.Content.ReadAsStringAsync();
-                    return JsonConvert.DeserializeObject<ImportPostResponse>(readAsStringAsync);
+                    var json = await res.Content.ReadAsStringAsync();
+                    return JsonConvert.DeserializeObject<ImportPostResponse>(json);
 
                 }
                 return null;
@@ -192,8 +192,8 @@ namespace MELROFEN.Client
             {
                 if (response.IsSuccessStatusCode)
                 {
-                    var readAsStringAsync = await response.Content.ReadAsStringAsync();
-                    return JsonConvert.DeserializeObject<InvoiceGetResponse>(readAsStringAsync);
+                    var json = await response.Content.ReadAsStringAsync();
+                    return JsonConvert.DeserializeObject<InvoiceGetResponse>(json);
 
                 }
                 return null;
@@ -224,8 +224,8 @@ namespace MELROFEN.Client
             {
                 if (res.IsSuccessStatusCode)
                 {
-                    var readAsStringAsync = await res.Content.ReadAsStringAsync();
-                    return JsonConvert.DeserializeObject<InvoicePostResponse>(readAsStringAsync);
+                    var json = await res.Content.ReadAsStringAsync();
+                    return JsonConvert.DeserializeObject<InvoicePostResponse>(json);
 
                 }
                 return null;

@@ -116,7 +116,7 @@ namespace MELROFEN.Client
                         ImportPostRequest request = new ImportPostRequest() { Title = importname };
                         Task<ImportPostResponse> task = client.PostImportAsync(request);
                         ComMapper comMapper = new ComMapper();
-                        return comMapper.MapImportRequest(task.Result);
+                        return comMapper.MapImportPostResponse(task.Result);
                     }
 
                     return new ClubCollectImport();

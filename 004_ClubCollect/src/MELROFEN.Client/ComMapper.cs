@@ -36,7 +36,7 @@ namespace MELROFEN.Client
             };
         }
 
-        public ClubCollectImport MapImportRequest(ImportPostResponse response)
+        public ClubCollectImport MapImportPostResponse(ImportPostResponse response)
         {
             return MapImport(response);
         }

@@ -21,8 +21,7 @@ namespace MELROFEN.Client.COM
         {
             if (username == "glssandbox" && apikey == "superfox")
             {
-                var response = new AuthenticateResponse() { CompanyID = "47110815", Token = "kldjfsdlfjlksdjfksdjfklsdjfkl", Success = true, StatusCode = 200, Username = username };
-                _auth = response;
+                _auth = new AuthenticateResponse() { CompanyID = "47110815", Token = "kldjfsdlfjlksdjfksdjfklsdjfkl", Success = true, StatusCode = 200, Username = username };
 
                 return new ApiResponse() { HttpStatusCode = 200 };
 
@@ -41,7 +40,7 @@ namespace MELROFEN.Client.COM
         /// <returns></returns>
         public ClubCollectCompany GetCompany()
         {
-            var company = new ClubCollectCompany()
+            return new ClubCollectCompany()
             {
                 CompanyId = "47110815",
                 Locale = "de",
@@ -49,8 +48,6 @@ namespace MELROFEN.Client.COM
                 CountryCode = "DE",
                 CompanyName = "Demo Sandbox Mockup User"
             };
-
-            return company;
         }
 
         /// <summary>
@@ -62,15 +59,13 @@ namespace MELROFEN.Client.COM
         {
             if (_auth.Token != null)
             {
-                ClubCollectImport import = new ClubCollectImport()
+                return new ClubCollectImport()
                 {
                     ImportId = importId,
                     PrepaidAmountCents = 0,
                     SettledAmountCents = 0,
                     Title = "Dummy Import"
                 };
-
-                return import;
             }
 
             return new ClubCollectImport();             
@@ -85,15 +80,13 @@ namespace MELROFEN.Client.COM
         {
             if (_auth.Token != null)
             {
-                ClubCollectImport import = new ClubCollectImport()
+                return new ClubCollectImport()
                 {
                     ImportId = Guid.NewGuid().ToString(),
                     PrepaidAmountCents = 0,
                     SettledAmountCents = 0,
                     Title = importname
                 };
-
-                return import;
             }
 
             return new ClubCollectImport();
