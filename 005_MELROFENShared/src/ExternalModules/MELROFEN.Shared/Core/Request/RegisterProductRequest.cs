@@ -40,10 +40,5 @@ namespace MELROFEN.Shared.Core.Request
         /// </summary>
         [JsonProperty("mod")]
         public string Modules;
-
-        public RegisterProductRequest()
-        {
-        }
-
     }
 }

@@ -12,9 +12,5 @@ namespace MELROFEN.Shared.Core.Response
         public string RecentVersion;
         [JsonProperty("updinfourl")]
         public string UpdateInfoUrl;
-
-        public RegisterProductResponse()
-        {
-        }
     }
 }
