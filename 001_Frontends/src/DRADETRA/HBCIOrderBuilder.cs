@@ -172,7 +172,6 @@ namespace DRADETRA
 
       if (auftrag.Auftragsart == "TRM")
       {
-        DateTime termin = auftrag.Termin;
         paymtInfn.RequestedExecutionDate = auftrag.Termin;
       }
 
@@ -186,7 +185,6 @@ namespace DRADETRA
       }
       else
       {
-        retval = null;
         throw new HBCIException("Der Auftragstyp SEPA Einzelüberweisung wird nicht unterstützt!", -1);
       }
 
@@ -232,7 +230,6 @@ namespace DRADETRA
 
       if (auftrag.Auftragsart == "TRM")
       {
-        DateTime termin = auftrag.Termin;
         paymtInfn.RequestedExecutionDate = auftrag.Termin;
       }
 
@@ -291,7 +288,6 @@ namespace DRADETRA
       SepaDirectDebitTransactionInformation dbTx = buchung.toSepaDebitTX();
       paymtInfn.TransactionInformations.Add(dbTx);
 
-      DateTime termin = auftrag.Termin;
       paymtInfn.RequestedCollectionDate = auftrag.Termin;
 
       paymtInitn.PaymentInformations.Add(paymtInfn);
@@ -351,7 +347,6 @@ namespace DRADETRA
         paymtInfn.TransactionInformations.Add(dbTx);
       }
 
-      DateTime termin = auftrag.Termin;
       paymtInfn.RequestedCollectionDate = auftrag.Termin;
       paymtInfn.BatchBooking = SepaTriState.True;
       paymtInitn.PaymentInformations.Add(paymtInfn);
@@ -364,7 +359,6 @@ namespace DRADETRA
       }
       else
       {
-        retval = null;
         throw new HBCIException("Der Auftragstyp SEPA Sammellastschrift wird nicht unterstützt!", -1);
       }
 

@@ -125,11 +125,9 @@ namespace DRADETRA
             {
                 int idx = 0;
                 kontakte = new HBCIKontakt[contactFolder.Count];
-                HBCIKontakt info;
                 foreach (object obj in contactFolder)
                 {
-                    info = new HBCIKontakt((FinContact)obj);
-                    kontakte[idx] = info;
+                    kontakte[idx] = new HBCIKontakt((FinContact)obj);
                     idx++;
                 }
             }
@@ -402,9 +400,7 @@ namespace DRADETRA
 
             if (!setDefaultKonto(kontoNummer))
                 return null;
-            HBCIOrderBuilder builder = new HBCIOrderBuilder(_kontakt, _konto);
-
-            return builder;
+            return new HBCIOrderBuilder(_kontakt, _konto);
         }
 
         /// <summary>
@@ -453,9 +449,7 @@ namespace DRADETRA
             //got booked results?
             if (!camt.BookedCamts.Any())
             {
-                {
-                    _errorInfo = new HBCIErrorInfo(903, "Kein CAMT-Resultat erhalten.");
-                }
+                _errorInfo = new HBCIErrorInfo(903, "Kein CAMT-Resultat erhalten.");
                 return camtOutput.ToArray();
             }
 

@@ -99,8 +99,7 @@ namespace DRADETRA
       finRemitt.DtausCustNumber = this.DtaKundennummer;
       finRemitt.DtausReferenceNumber = this.DtaReferenz;
 
-      SwiftAmt s = new SwiftAmt(Convert.ToDecimal(this.BetragAbsolut), "EUR");
-      finRemitt.Amount = s;
+      finRemitt.Amount = new SwiftAmt(Convert.ToDecimal(this.BetragAbsolut), "EUR");
       finRemitt.TextKey = this.TextKey;
 			finRemitt.TextKeyExt = this.TextKeyExt;
 
