@@ -31,8 +31,8 @@ namespace DRADETRA
         finbanks.Load(finBanksPath);
       }
 
-      FinAdmin aform = new FinAdmin(conFolder, finbanks);
-      Application.Run(new FinAdminMainForm(aform));
+      FinAdmin finAdmin = new FinAdmin(conFolder, finbanks);
+      Application.Run(new FinAdminMainForm(finAdmin));
     }
   }
 }

@@ -30,13 +30,13 @@ namespace DRADETRA
       get { return _trace; }
     }
 
-    public HBCIOrderBuilder(FinContact FinKontakt, FinAcctInfo FinKonto)
+    public HBCIOrderBuilder(FinContact finKontakt, FinAcctInfo finKonto)
     {
       _finorders = new List<FinOrder>();
       _hbciorders = new List<HBCIAuftrag>();
 
-      _kontakt = FinKontakt;
-      _konto = FinKonto;
+      _kontakt = finKontakt;
+      _konto = finKonto;
     }
     public HBCIAuftrag NewAuftrag(string auftragstyp)
     {
@@ -156,8 +156,8 @@ namespace DRADETRA
         throw new HBCIException("Es sind keine unterstützten Auftragsformate für Einzelüberweisungen bekannt. Ggf. muss zunächst der Bankzugang synchronisiert werden.", -1);
       }
 
-      SepaMessageInfo paymtInfo = SepaMessageInfo.Create(SepaMessageInfo.GetZkaWellKnownMessageInfo(finOrderBuilder.SupportedPainFormats[0]));
-      SepaCreditTransferPaymentInitiation paymtInitn = (SepaCreditTransferPaymentInitiation)paymtInfo.NewMessage();
+      SepaMessageInfo messageInfo = SepaMessageInfo.Create(SepaMessageInfo.GetZkaWellKnownMessageInfo(finOrderBuilder.SupportedPainFormats[0]));
+      SepaCreditTransferPaymentInitiation paymtInitn = (SepaCreditTransferPaymentInitiation)messageInfo.NewMessage();
       string initiatingpartyname = HBCIUtils.FilterSepaString(_konto.AcctHolderName.Trim());
       paymtInitn.InitiatingParty.Name = initiatingpartyname;
 
@@ -177,7 +177,7 @@ namespace DRADETRA
 
       paymtInitn.PaymentInformations.Add(paymtInfn);
 
-      SepaDocument sepaDoc = new SepaDocument(paymtInfo, paymtInitn);
+      SepaDocument sepaDoc = new SepaDocument(messageInfo, paymtInitn);
 
       if (finOrderBuilder.IsSupported)
       {
@@ -212,8 +212,8 @@ namespace DRADETRA
 
 
       // SEPA document: painMessage
-      SepaMessageInfo paymtInfo = SepaMessageInfo.Create(SepaMessageInfo.GetZkaWellKnownMessageInfo(finOrderBuilder.SupportedPainFormats[0]));
-      SepaCreditTransferPaymentInitiation paymtInitn = (SepaCreditTransferPaymentInitiation)paymtInfo.NewMessage();
+      SepaMessageInfo messageInfo = SepaMessageInfo.Create(SepaMessageInfo.GetZkaWellKnownMessageInfo(finOrderBuilder.SupportedPainFormats[0]));
+      SepaCreditTransferPaymentInitiation paymtInitn = (SepaCreditTransferPaymentInitiation)messageInfo.NewMessage();
       string initiatingpartyname = HBCIUtils.FilterSepaString(_konto.AcctHolderName.Trim());
       paymtInitn.InitiatingParty.Name = initiatingpartyname;
 
@@ -236,7 +236,7 @@ namespace DRADETRA
       paymtInfn.BatchBooking = SepaTriState.True;
       paymtInitn.PaymentInformations.Add(paymtInfn);
 
-      SepaDocument sepaDoc = new SepaDocument(paymtInfo, paymtInitn);
+      SepaDocument sepaDoc = new SepaDocument(messageInfo, paymtInitn);
 
       if (finOrderBuilder.IsSupported)
       {
@@ -270,8 +270,8 @@ namespace DRADETRA
       }
 
       // SEPA document: painMessage
-      SepaMessageInfo paymtInfo = SepaMessageInfo.Create(SepaMessageInfo.GetZkaWellKnownMessageInfo(finSepaOrderBuilder.SupportedPainFormats[0]));
-      SepaDirectDebitPaymentInitiation paymtInitn = (SepaDirectDebitPaymentInitiation)paymtInfo.NewMessage();
+      SepaMessageInfo messageInfo = SepaMessageInfo.Create(SepaMessageInfo.GetZkaWellKnownMessageInfo(finSepaOrderBuilder.SupportedPainFormats[0]));
+      SepaDirectDebitPaymentInitiation paymtInitn = (SepaDirectDebitPaymentInitiation)messageInfo.NewMessage();
       string initiatingpartyname = HBCIUtils.FilterSepaString(_konto.AcctHolderName.Trim());
       paymtInitn.InitiatingParty.Name = initiatingpartyname;
 
@@ -292,7 +292,7 @@ namespace DRADETRA
 
       paymtInitn.PaymentInformations.Add(paymtInfn);
 
-      SepaDocument sepaDoc = new SepaDocument(paymtInfo, paymtInitn);
+      SepaDocument sepaDoc = new SepaDocument(messageInfo, paymtInitn);
 
       if (finSepaOrderBuilder.IsSupported)
       {
@@ -326,8 +326,8 @@ namespace DRADETRA
       }
 
       // SEPA document: painMessage
-      SepaMessageInfo paymtInfo = SepaMessageInfo.Create(SepaMessageInfo.GetZkaWellKnownMessageInfo(finSepaOrderBuilder.SupportedPainFormats[0]));
-      SepaDirectDebitPaymentInitiation paymtInitn = (SepaDirectDebitPaymentInitiation)paymtInfo.NewMessage();
+      SepaMessageInfo messageInfo = SepaMessageInfo.Create(SepaMessageInfo.GetZkaWellKnownMessageInfo(finSepaOrderBuilder.SupportedPainFormats[0]));
+      SepaDirectDebitPaymentInitiation paymtInitn = (SepaDirectDebitPaymentInitiation)messageInfo.NewMessage();
       string initiatingpartyname = HBCIUtils.FilterSepaString(_konto.AcctHolderName.Trim());
       paymtInitn.InitiatingParty.Name = initiatingpartyname;
 
@@ -351,7 +351,7 @@ namespace DRADETRA
       paymtInfn.BatchBooking = SepaTriState.True;
       paymtInitn.PaymentInformations.Add(paymtInfn);
 
-      SepaDocument sepaDoc = new SepaDocument(paymtInfo, paymtInitn);
+      SepaDocument sepaDoc = new SepaDocument(messageInfo, paymtInitn);
 
       if (finSepaOrderBuilder.IsSupported)
       {

@@ -31,7 +31,7 @@ namespace DRADETRA
       _appVersion = Constants.ProductInfo.ProductVersion;
     }
 
-    public HBCIScriptSendOrder(FinOrder[] finOrder, string custId) : base(finOrder, custId, null, false)
+    public HBCIScriptSendOrder(FinOrder[] finOrders, string custId) : base(finOrders, custId, null, false)
     {
       FinDialog.ProductRegisterNo = Constants.ProductInfo.ProductRegisterNo;
       FinDialog.ProductVersion = Constants.ProductInfo.ProductVersion;
