@@ -275,8 +275,8 @@ namespace DRADETRA
 
             if (!String.IsNullOrEmpty(konten))
             {
-                string[] sa = konten.Split(';');
-                salden = getKontoSalden(sa);
+                string[] kontoNummern = konten.Split(';');
+                salden = getKontoSalden(kontoNummern);
             }
             return salden;
         }
@@ -297,19 +297,19 @@ namespace DRADETRA
             {
                 List<FinAcctBal> acctBals = new List<FinAcctBal>();
                 // Balances abholen
-                FinAcctBalBuilder buildBal = new FinAcctBalBuilder(_kontakt);
+                FinAcctBalBuilder balBuilder = new FinAcctBalBuilder(_kontakt);
                 foreach (string acctno in konten)
                 {
                     FinAcctInfo info = _kontakt.UPD.FindAccount(acctno);
                     if (info != null)
                     {
-                        acctBals.Add(buildBal.Build(info.Acct, false));
+                        acctBals.Add(balBuilder.Build(info.Acct, false));
                     }
                 }
                 FinAcctBal[] balances = acctBals.ToArray();
-                HBCIScriptSendOrder order = new HBCIScriptSendOrder(balances, null);
-                order.StartScript(null, "Salden abholen...", _kontakt);
-                _trace = order.TraceLog;
+                HBCIScriptSendOrder scriptSendOrder = new HBCIScriptSendOrder(balances, null);
+                scriptSendOrder.StartScript(null, "Salden abholen...", _kontakt);
+                _trace = scriptSendOrder.TraceLog;
                 foreach (FinAcctBal balance in balances)
                 {
                     if (balance.Success && balance.AcctBals != null && balance.AcctBals.Length > 0)
@@ -334,7 +334,7 @@ namespace DRADETRA
             HBCIKontoAuszug kontoAuszug = null;
             SwiftDate fd = new SwiftDate();
             SwiftDate td = new SwiftDate();
-            List<FinOrder> doOrders = new List<FinOrder>();
+            List<FinOrder> orders = new List<FinOrder>();
 
             if (fromDate.Year >= 1970)
                 fd = new SwiftDate(fromDate);
@@ -352,18 +352,18 @@ namespace DRADETRA
                 return kontoAuszug;
 
             // Kontoumsätze abholen im MT940-Format in Bezug auf die Buchungsdaten
-            FinAcctMvmtsSpecifiedPeriodBuilder buildInfo = new FinAcctMvmtsSpecifiedPeriodBuilder(_kontakt);
-            FinAcctMvmtsSpecifiedPeriod mvmtsSpecPeriod = buildInfo.Build(_konto.Acct, false, fd, td, 0, null);
-            doOrders.Add(mvmtsSpecPeriod);
+            FinAcctMvmtsSpecifiedPeriodBuilder mvmtsBuilder = new FinAcctMvmtsSpecifiedPeriodBuilder(_kontakt);
+            FinAcctMvmtsSpecifiedPeriod mvmtsSpecPeriod = mvmtsBuilder.Build(_konto.Acct, false, fd, td, 0, null);
+            orders.Add(mvmtsSpecPeriod);
 
             // Balance abfragen
-            FinAcctBalBuilder buildBal = new FinAcctBalBuilder(_kontakt);
-            FinAcctBal balance = buildBal.Build(_konto.Acct, false);
-            doOrders.Add(balance);
+            FinAcctBalBuilder balBuilder = new FinAcctBalBuilder(_kontakt);
+            FinAcctBal balance = balBuilder.Build(_konto.Acct, false);
+            orders.Add(balance);
 
-            HBCIScriptSendOrder order = new HBCIScriptSendOrder(doOrders.ToArray(), _konto.CustID);
-            order.StartScript(null, "Kontoumsätze abholen...", _kontakt);
-            _trace = order.TraceLog;
+            HBCIScriptSendOrder scriptSendOrder = new HBCIScriptSendOrder(orders.ToArray(), _konto.CustID);
+            scriptSendOrder.StartScript(null, "Kontoumsätze abholen...", _kontakt);
+            _trace = scriptSendOrder.TraceLog;
 
             //Buchungen der Kontoauszügen in einer Auszugsliste zurückgeben
             SwiftStatement[] bookedStatements = mvmtsSpecPeriod.GetBooked();
@@ -428,9 +428,9 @@ namespace DRADETRA
             FinCamtStatement camt = new FinCamtStatementBuilder(_kontakt).Build(_konto.Acct, fd, td);
 
             // Send the order and/or retrieve results   
-            HBCIScriptSendOrder order = new HBCIScriptSendOrder(new FinOrder[] { camt }, _konto.CustID);
-            order.StartScript(null, "CAMT-Kontoumsätze abrufen...", _kontakt);
-            _trace = order.TraceLog;
+            HBCIScriptSendOrder scriptSendOrder = new HBCIScriptSendOrder(new FinOrder[] { camt }, _konto.CustID);
+            scriptSendOrder.StartScript(null, "CAMT-Kontoumsätze abrufen...", _kontakt);
+            _trace = scriptSendOrder.TraceLog;
 
             //does order succeed
             if (!camt.Success)
@@ -463,8 +463,8 @@ namespace DRADETRA
                     switch (camtMessage.MessageType)
                     {
                         case SepaMessageType.camt052:
-                            SepaBankToCustomerMessage camtbmc = (SepaBankToCustomerMessage)camtMessage;
-                            foreach (SepaStatement camtSt in camtbmc.Statements)
+                            SepaBankToCustomerMessage bankToCustomerMessage = (SepaBankToCustomerMessage)camtMessage;
+                            foreach (SepaStatement camtSt in bankToCustomerMessage.Statements)
                             {
                                 HBCICamtStatement statement = new HBCICamtStatement(camtSt);
                                 foreach (SepaStatementEntry camtSe in camtSt.Entries)
