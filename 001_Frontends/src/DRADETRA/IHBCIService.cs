@@ -63,9 +63,9 @@ namespace DRADETRA
         HBCIOrderBuilder getOrderBuilder(string kontoNummer);
 
         /// <summary>
-        /// Convenient method for statements of many accounts from list separated by +
+        /// Convenient method for statements of many accounts from list separated by ;
         /// </summary>
-        /// <param name="konten">list of accounts separated by +</param>
+        /// <param name="konten">list of accounts separated by ;</param>
         [DispId(11)]
         HBCIKontoSaldo[] getKontoSalden(string konten);
 
