@@ -90,118 +90,118 @@ namespace Windows.Win32
 
         [DllImport("GDI32.dll", ExactSpelling = true, EntryPoint = "SetBkMode")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern int bbxx(global::Windows.Win32.Graphics.Gdi.HDC hdc, int mode);
+        private static extern int SetBkModeNative(global::Windows.Win32.Graphics.Gdi.HDC hdc, int mode);
 
         [DllImport("KERNEL32.dll", ExactSpelling = true, EntryPoint = "CloseHandle")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern global::Windows.Win32.Foundation.BOOL bbxy(global::Windows.Win32.Foundation.HANDLE hObject);
+        private static extern global::Windows.Win32.Foundation.BOOL CloseHandleNative(global::Windows.Win32.Foundation.HANDLE hObject);
 
         [DllImport("KERNEL32.dll", ExactSpelling = true, EntryPoint = "GlobalFree")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern global::Windows.Win32.Foundation.HGLOBAL bbxz(global::Windows.Win32.Foundation.HGLOBAL hMem);
+        private static extern global::Windows.Win32.Foundation.HGLOBAL GlobalFreeNative(global::Windows.Win32.Foundation.HGLOBAL hMem);
 
         [DllImport("KERNEL32.dll", ExactSpelling = true, EntryPoint = "GlobalAlloc")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern global::Windows.Win32.Foundation.HGLOBAL bbya(global::Windows.Win32.System.Memory.GLOBAL_ALLOC_FLAGS uFlags, nuint dwBytes);
+        private static extern global::Windows.Win32.Foundation.HGLOBAL GlobalAllocNative(global::Windows.Win32.System.Memory.GLOBAL_ALLOC_FLAGS uFlags, nuint dwBytes);
 
         [DllImport("KERNEL32.dll", ExactSpelling = true, EntryPoint = "GlobalLock")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern unsafe void* bbyb(global::Windows.Win32.Foundation.HGLOBAL hMem);
+        private static extern unsafe void* GlobalLockNative(global::Windows.Win32.Foundation.HGLOBAL hMem);
 
         [DllImport("KERNEL32.dll", ExactSpelling = true, EntryPoint = "GlobalReAlloc")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern global::Windows.Win32.Foundation.HGLOBAL bbyc(global::Windows.Win32.Foundation.HGLOBAL hMem, nuint dwBytes, uint uFlags);
+        private static extern global::Windows.Win32.Foundation.HGLOBAL GlobalReAllocNative(global::Windows.Win32.Foundation.HGLOBAL hMem, nuint dwBytes, uint uFlags);
 
         [DllImport("KERNEL32.dll", ExactSpelling = true, EntryPoint = "GlobalSize")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern nuint bbyd(global::Windows.Win32.Foundation.HGLOBAL hMem);
+        private static extern nuint GlobalSizeNative(global::Windows.Win32.Foundation.HGLOBAL hMem);
 
         [DllImport("KERNEL32.dll", ExactSpelling = true, EntryPoint = "GlobalUnlock")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern global::Windows.Win32.Foundation.BOOL bbye(global::Windows.Win32.Foundation.HGLOBAL hMem);
+        private static extern global::Windows.Win32.Foundation.BOOL GlobalUnlockNative(global::Windows.Win32.Foundation.HGLOBAL hMem);
 
         [DllImport("KERNEL32.dll", ExactSpelling = true, EntryPoint = "FreeLibrary")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern global::Windows.Win32.Foundation.BOOL bbyf(global::Windows.Win32.Foundation.HMODULE hLibModule);
+        private static extern global::Windows.Win32.Foundation.BOOL FreeLibraryNative(global::Windows.Win32.Foundation.HMODULE hLibModule);
 
         [DllImport("KERNEL32.dll", ExactSpelling = true, EntryPoint = "MultiByteToWideChar")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern int bbyg(uint CodePage, global::Windows.Win32.Globalization.MULTI_BYTE_TO_WIDE_CHAR_FLAGS dwFlags, global::Windows.Win32.Foundation.PCSTR lpMultiByteStr, int cbMultiByte, global::Windows.Win32.Foundation.PWSTR lpWideCharStr, int cchWideChar);
+        private static extern int MultiByteToWideCharNative(uint CodePage, global::Windows.Win32.Globalization.MULTI_BYTE_TO_WIDE_CHAR_FLAGS dwFlags, global::Windows.Win32.Foundation.PCSTR lpMultiByteStr, int cbMultiByte, global::Windows.Win32.Foundation.PWSTR lpWideCharStr, int cchWideChar);
 
         [DllImport("KERNEL32.dll", ExactSpelling = true, EntryPoint = "WideCharToMultiByte")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern unsafe int bbyh(uint CodePage, uint dwFlags, global::Windows.Win32.Foundation.PCWSTR lpWideCharStr, int cchWideChar, global::Windows.Win32.Foundation.PSTR lpMultiByteStr, int cbMultiByte, global::Windows.Win32.Foundation.PCSTR lpDefaultChar, global::Windows.Win32.Foundation.BOOL* lpUsedDefaultChar);
+        private static extern unsafe int WideCharToMultiByteNative(uint CodePage, uint dwFlags, global::Windows.Win32.Foundation.PCWSTR lpWideCharStr, int cchWideChar, global::Windows.Win32.Foundation.PSTR lpMultiByteStr, int cbMultiByte, global::Windows.Win32.Foundation.PCSTR lpDefaultChar, global::Windows.Win32.Foundation.BOOL* lpUsedDefaultChar);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "CopyImage")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern global::Windows.Win32.Foundation.HANDLE bbyi(global::Windows.Win32.Foundation.HANDLE h, global::Windows.Win32.UI.WindowsAndMessaging.GDI_IMAGE_TYPE type, int cx, int cy, global::Windows.Win32.UI.WindowsAndMessaging.IMAGE_FLAGS flags);
+        private static extern global::Windows.Win32.Foundation.HANDLE CopyImageNative(global::Windows.Win32.Foundation.HANDLE h, global::Windows.Win32.UI.WindowsAndMessaging.GDI_IMAGE_TYPE type, int cx, int cy, global::Windows.Win32.UI.WindowsAndMessaging.IMAGE_FLAGS flags);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "DestroyIcon")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern global::Windows.Win32.Foundation.BOOL bbyj(global::Windows.Win32.UI.WindowsAndMessaging.HICON hIcon);
+        private static extern global::Windows.Win32.Foundation.BOOL DestroyIconNative(global::Windows.Win32.UI.WindowsAndMessaging.HICON hIcon);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "DrawIconEx")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern global::Windows.Win32.Foundation.BOOL bbyk(global::Windows.Win32.Graphics.Gdi.HDC hdc, int xLeft, int yTop, global::Windows.Win32.UI.WindowsAndMessaging.HICON hIcon, int cxWidth, int cyWidth, uint istepIfAniCur, global::Windows.Win32.Graphics.Gdi.HBRUSH hbrFlickerFreeDraw, global::Windows.Win32.UI.WindowsAndMessaging.DI_FLAGS diFlags);
+        private static extern global::Windows.Win32.Foundation.BOOL DrawIconExNative(global::Windows.Win32.Graphics.Gdi.HDC hdc, int xLeft, int yTop, global::Windows.Win32.UI.WindowsAndMessaging.HICON hIcon, int cxWidth, int cyWidth, uint istepIfAniCur, global::Windows.Win32.Graphics.Gdi.HBRUSH hbrFlickerFreeDraw, global::Windows.Win32.UI.WindowsAndMessaging.DI_FLAGS diFlags);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "EnumWindows")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern unsafe global::Windows.Win32.Foundation.BOOL bbyl(delegate* unmanaged[Stdcall]<global::Windows.Win32.Foundation.HWND, global::Windows.Win32.Foundation.LPARAM, global::Windows.Win32.Foundation.BOOL> lpEnumFunc, global::Windows.Win32.Foundation.LPARAM lParam);
+        private static extern unsafe global::Windows.Win32.Foundation.BOOL EnumWindowsNative(delegate* unmanaged[Stdcall]<global::Windows.Win32.Foundation.HWND, global::Windows.Win32.Foundation.LPARAM, global::Windows.Win32.Foundation.BOOL> lpEnumFunc, global::Windows.Win32.Foundation.LPARAM lParam);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "GetClientRect")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern unsafe global::Windows.Win32.Foundation.BOOL bbym(global::Windows.Win32.Foundation.HWND hWnd, global::Windows.Win32.Foundation.RECT* lpRect);
+        private static extern unsafe global::Windows.Win32.Foundation.BOOL GetClientRectNative(global::Windows.Win32.Foundation.HWND hWnd, global::Windows.Win32.Foundation.RECT* lpRect);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "GetClipboardFormatNameW")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern int bbyn(uint format, global::Windows.Win32.Foundation.PWSTR lpszFormatName, int cchMaxCount);
+        private static extern int GetClipboardFormatNameNative(uint format, global::Windows.Win32.Foundation.PWSTR lpszFormatName, int cchMaxCount);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "GetGuiResources")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern uint bbyo(global::Windows.Win32.Foundation.HANDLE hProcess, global::Windows.Win32.System.Threading.GET_GUI_RESOURCES_FLAGS uiFlags);
+        private static extern uint GetGuiResourcesNative(global::Windows.Win32.Foundation.HANDLE hProcess, global::Windows.Win32.System.Threading.GET_GUI_RESOURCES_FLAGS uiFlags);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "GetIconInfo")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern unsafe global::Windows.Win32.Foundation.BOOL bbyp(global::Windows.Win32.UI.WindowsAndMessaging.HICON hIcon, global::Windows.Win32.UI.WindowsAndMessaging.ICONINFO* piconinfo);
+        private static extern unsafe global::Windows.Win32.Foundation.BOOL GetIconInfoNative(global::Windows.Win32.UI.WindowsAndMessaging.HICON hIcon, global::Windows.Win32.UI.WindowsAndMessaging.ICONINFO* piconinfo);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "GetWindowRect")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern unsafe global::Windows.Win32.Foundation.BOOL bbyq(global::Windows.Win32.Foundation.HWND hWnd, global::Windows.Win32.Foundation.RECT* lpRect);
+        private static extern unsafe global::Windows.Win32.Foundation.BOOL GetWindowRectNative(global::Windows.Win32.Foundation.HWND hWnd, global::Windows.Win32.Foundation.RECT* lpRect);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "GetWindowTextW")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern int bbyr(global::Windows.Win32.Foundation.HWND hWnd, global::Windows.Win32.Foundation.PWSTR lpString, int nMaxCount);
+        private static extern int GetWindowTextNative(global::Windows.Win32.Foundation.HWND hWnd, global::Windows.Win32.Foundation.PWSTR lpString, int nMaxCount);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "GetWindowTextLengthW")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern int bbys(global::Windows.Win32.Foundation.HWND hWnd);
+        private static extern int GetWindowTextLengthNative(global::Windows.Win32.Foundation.HWND hWnd);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "DestroyCursor")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern global::Windows.Win32.Foundation.BOOL bbyt(global::Windows.Win32.UI.WindowsAndMessaging.HCURSOR hCursor);
+        private static extern global::Windows.Win32.Foundation.BOOL DestroyCursorNative(global::Windows.Win32.UI.WindowsAndMessaging.HCURSOR hCursor);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "LoadIconW")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern global::Windows.Win32.UI.WindowsAndMessaging.HICON bbyu(global::Windows.Win32.Foundation.HINSTANCE hInstance, global::Windows.Win32.Foundation.PCWSTR lpIconName);
+        private static extern global::Windows.Win32.UI.WindowsAndMessaging.HICON LoadIconNative(global::Windows.Win32.Foundation.HINSTANCE hInstance, global::Windows.Win32.Foundation.PCWSTR lpIconName);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "PostMessageW")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern global::Windows.Win32.Foundation.BOOL bbyv(global::Windows.Win32.Foundation.HWND hWnd, uint Msg, global::Windows.Win32.Foundation.WPARAM wParam, global::Windows.Win32.Foundation.LPARAM lParam);
+        private static extern global::Windows.Win32.Foundation.BOOL PostMessageNative(global::Windows.Win32.Foundation.HWND hWnd, uint Msg, global::Windows.Win32.Foundation.WPARAM wParam, global::Windows.Win32.Foundation.LPARAM lParam);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "RegisterClipboardFormatW")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern uint bbyw(global::Windows.Win32.Foundation.PCWSTR lpszFormat);
+        private static extern uint RegisterClipboardFormatNative(global::Windows.Win32.Foundation.PCWSTR lpszFormat);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "SendMessageW")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern global::Windows.Win32.Foundation.LRESULT bbyx(global::Windows.Win32.Foundation.HWND hWnd, uint Msg, global::Windows.Win32.Foundation.WPARAM wParam, global::Windows.Win32.Foundation.LPARAM lParam);
+        private static extern global::Windows.Win32.Foundation.LRESULT SendMessageNative(global::Windows.Win32.Foundation.HWND hWnd, uint Msg, global::Windows.Win32.Foundation.WPARAM wParam, global::Windows.Win32.Foundation.LPARAM lParam);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "SystemParametersInfoW")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern unsafe global::Windows.Win32.Foundation.BOOL bbyy(global::Windows.Win32.UI.WindowsAndMessaging.SYSTEM_PARAMETERS_INFO_ACTION uiAction, uint uiParam, void* pvParam, global::Windows.Win32.UI.WindowsAndMessaging.SYSTEM_PARAMETERS_INFO_UPDATE_FLAGS fWinIni);
+        private static extern unsafe global::Windows.Win32.Foundation.BOOL SystemParametersInfoNative(global::Windows.Win32.UI.WindowsAndMessaging.SYSTEM_PARAMETERS_INFO_ACTION uiAction, uint uiParam, void* pvParam, global::Windows.Win32.UI.WindowsAndMessaging.SYSTEM_PARAMETERS_INFO_UPDATE_FLAGS fWinIni);
 
         [DllImport("USER32.dll", ExactSpelling = true, EntryPoint = "SystemParametersInfoForDpi")]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-        private static extern unsafe global::Windows.Win32.Foundation.BOOL bbyz(uint uiAction, uint uiParam, void* pvParam, uint fWinIni, uint dpi);
+        private static extern unsafe global::Windows.Win32.Foundation.BOOL SystemParametersInfoForDpiNative(uint uiAction, uint uiParam, void* pvParam, uint fWinIni, uint dpi);
     }
 }

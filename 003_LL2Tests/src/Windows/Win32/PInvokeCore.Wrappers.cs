@@ -24,7 +24,7 @@ namespace Windows.Win32
         internal static int GetWindowText(HWND hWnd, PWSTR lpString, int nMaxCount)
         {
             Marshal.SetLastSystemError(0);
-            int result = bbyr(hWnd, lpString, nMaxCount);
+            int result = GetWindowTextNative(hWnd, lpString, nMaxCount);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -33,7 +33,7 @@ namespace Windows.Win32
         internal static unsafe BOOL GetClientRect(HWND hWnd, RECT* lpRect)
         {
             Marshal.SetLastSystemError(0);
-            BOOL result = bbym(hWnd, lpRect);
+            BOOL result = GetClientRectNative(hWnd, lpRect);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -51,7 +51,7 @@ namespace Windows.Win32
         internal static BOOL DestroyIcon(HICON hIcon)
         {
             Marshal.SetLastSystemError(0);
-            BOOL result = bbyj(hIcon);
+            BOOL result = DestroyIconNative(hIcon);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -60,7 +60,7 @@ namespace Windows.Win32
         internal static BOOL DrawIconEx(HDC hdc, int xLeft, int yTop, HICON hIcon, int cxWidth, int cyWidth, uint istepIfAniCur, HBRUSH hbrFlickerFreeDraw, DI_FLAGS diFlags)
         {
             Marshal.SetLastSystemError(0);
-            BOOL result = bbyk(hdc, xLeft, yTop, hIcon, cxWidth, cyWidth, istepIfAniCur, hbrFlickerFreeDraw, diFlags);
+            BOOL result = DrawIconExNative(hdc, xLeft, yTop, hIcon, cxWidth, cyWidth, istepIfAniCur, hbrFlickerFreeDraw, diFlags);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -69,7 +69,7 @@ namespace Windows.Win32
         internal static unsafe BOOL EnumWindows(delegate* unmanaged[Stdcall]<HWND, LPARAM, BOOL> lpEnumFunc, LPARAM lParam)
         {
             Marshal.SetLastSystemError(0);
-            BOOL result = bbyl(lpEnumFunc, lParam);
+            BOOL result = EnumWindowsNative(lpEnumFunc, lParam);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -88,7 +88,7 @@ namespace Windows.Win32
         internal static HICON LoadIcon(HINSTANCE hInstance, PCWSTR lpIconName)
         {
             Marshal.SetLastSystemError(0);
-            HICON result = bbyu(hInstance, lpIconName);
+            HICON result = LoadIconNative(hInstance, lpIconName);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -107,7 +107,7 @@ namespace Windows.Win32
         internal static unsafe int WideCharToMultiByte(uint CodePage, uint dwFlags, PCWSTR lpWideCharStr, int cchWideChar, PSTR lpMultiByteStr, int cbMultiByte, PCSTR lpDefaultChar, [Optional] BOOL* lpUsedDefaultChar)
         {
             Marshal.SetLastSystemError(0);
-            int result = bbyh(CodePage, dwFlags, lpWideCharStr, cchWideChar, lpMultiByteStr, cbMultiByte, lpDefaultChar, lpUsedDefaultChar);
+            int result = WideCharToMultiByteNative(CodePage, dwFlags, lpWideCharStr, cchWideChar, lpMultiByteStr, cbMultiByte, lpDefaultChar, lpUsedDefaultChar);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -116,7 +116,7 @@ namespace Windows.Win32
         internal static HANDLE CopyImage(HANDLE h, GDI_IMAGE_TYPE type, int cx, int cy, IMAGE_FLAGS flags)
         {
             Marshal.SetLastSystemError(0);
-            HANDLE result = bbyi(h, type, cx, cy, flags);
+            HANDLE result = CopyImageNative(h, type, cx, cy, flags);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -125,7 +125,7 @@ namespace Windows.Win32
         internal static unsafe BOOL GetWindowRect(HWND hWnd, RECT* lpRect)
         {
             Marshal.SetLastSystemError(0);
-            BOOL result = bbyq(hWnd, lpRect);
+            BOOL result = GetWindowRectNative(hWnd, lpRect);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -134,7 +134,7 @@ namespace Windows.Win32
         internal static uint RegisterClipboardFormat(PCWSTR lpszFormat)
         {
             Marshal.SetLastSystemError(0);
-            uint result = bbyw(lpszFormat);
+            uint result = RegisterClipboardFormatNative(lpszFormat);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -153,7 +153,7 @@ namespace Windows.Win32
         internal static unsafe BOOL GetIconInfo(HICON hIcon, ICONINFO* piconinfo)
         {
             Marshal.SetLastSystemError(0);
-            BOOL result = bbyp(hIcon, piconinfo);
+            BOOL result = GetIconInfoNative(hIcon, piconinfo);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -212,7 +212,7 @@ namespace Windows.Win32
         internal static BOOL PostMessage(HWND hWnd, uint Msg, WPARAM wParam, LPARAM lParam)
         {
             Marshal.SetLastSystemError(0);
-            BOOL result = bbyv(hWnd, Msg, wParam, lParam);
+            BOOL result = PostMessageNative(hWnd, Msg, wParam, lParam);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -221,7 +221,7 @@ namespace Windows.Win32
         internal static int GetWindowTextLength(HWND hWnd)
         {
             Marshal.SetLastSystemError(0);
-            int result = bbys(hWnd);
+            int result = GetWindowTextLengthNative(hWnd);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -230,7 +230,7 @@ namespace Windows.Win32
         internal static int GetClipboardFormatName(uint format, PWSTR lpszFormatName, int cchMaxCount)
         {
             Marshal.SetLastSystemError(0);
-            int result = bbyn(format, lpszFormatName, cchMaxCount);
+            int result = GetClipboardFormatNameNative(format, lpszFormatName, cchMaxCount);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -260,7 +260,7 @@ namespace Windows.Win32
         internal static BOOL DestroyCursor(HCURSOR hCursor)
         {
             Marshal.SetLastSystemError(0);
-            BOOL result = bbyt(hCursor);
+            BOOL result = DestroyCursorNative(hCursor);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -268,14 +268,14 @@ namespace Windows.Win32
         [SupportedOSPlatform("windows5.0")]
         internal static int SetBkMode(HDC hdc, BACKGROUND_MODE mode)
         {
-            return bbxx(hdc, (int)mode);
+            return SetBkModeNative(hdc, (int)mode);
         }
 
         [SupportedOSPlatform("windows5.1.2600")]
         internal static uint GetGuiResources(HANDLE hProcess, GET_GUI_RESOURCES_FLAGS uiFlags)
         {
             Marshal.SetLastSystemError(0);
-            uint result = bbyo(hProcess, uiFlags);
+            uint result = GetGuiResourcesNative(hProcess, uiFlags);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -284,7 +284,7 @@ namespace Windows.Win32
         internal static BOOL CloseHandle(HANDLE hObject)
         {
             Marshal.SetLastSystemError(0);
-            BOOL result = bbxy(hObject);
+            BOOL result = CloseHandleNative(hObject);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -293,7 +293,7 @@ namespace Windows.Win32
         internal static HGLOBAL GlobalFree(HGLOBAL hMem)
         {
             Marshal.SetLastSystemError(0);
-            HGLOBAL result = bbxz(hMem);
+            HGLOBAL result = GlobalFreeNative(hMem);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -302,7 +302,7 @@ namespace Windows.Win32
         internal static HGLOBAL GlobalAlloc(System.Memory.GLOBAL_ALLOC_FLAGS uFlags, nuint dwBytes)
         {
             Marshal.SetLastSystemError(0);
-            HGLOBAL result = bbya(uFlags, dwBytes);
+            HGLOBAL result = GlobalAllocNative(uFlags, dwBytes);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -311,7 +311,7 @@ namespace Windows.Win32
         internal static unsafe void* GlobalLock(HGLOBAL hMem)
         {
             Marshal.SetLastSystemError(0);
-            void* result = bbyb(hMem);
+            void* result = GlobalLockNative(hMem);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -320,7 +320,7 @@ namespace Windows.Win32
         internal static HGLOBAL GlobalReAlloc(HGLOBAL hMem, nuint dwBytes, uint uFlags)
         {
             Marshal.SetLastSystemError(0);
-            HGLOBAL result = bbyc(hMem, dwBytes, uFlags);
+            HGLOBAL result = GlobalReAllocNative(hMem, dwBytes, uFlags);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -329,7 +329,7 @@ namespace Windows.Win32
         internal static nuint GlobalSize(HGLOBAL hMem)
         {
             Marshal.SetLastSystemError(0);
-            nuint result = bbyd(hMem);
+            nuint result = GlobalSizeNative(hMem);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -338,7 +338,7 @@ namespace Windows.Win32
         internal static BOOL GlobalUnlock(HGLOBAL hMem)
         {
             Marshal.SetLastSystemError(0);
-            BOOL result = bbye(hMem);
+            BOOL result = GlobalUnlockNative(hMem);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -347,7 +347,7 @@ namespace Windows.Win32
         internal static BOOL FreeLibrary(HMODULE hLibModule)
         {
             Marshal.SetLastSystemError(0);
-            BOOL result = bbyf(hLibModule);
+            BOOL result = FreeLibraryNative(hLibModule);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -356,7 +356,7 @@ namespace Windows.Win32
         internal static int MultiByteToWideChar(uint CodePage, Globalization.MULTI_BYTE_TO_WIDE_CHAR_FLAGS dwFlags, PCSTR lpMultiByteStr, int cbMultiByte, PWSTR lpWideCharStr, int cchWideChar)
         {
             Marshal.SetLastSystemError(0);
-            int result = bbyg(CodePage, dwFlags, lpMultiByteStr, cbMultiByte, lpWideCharStr, cchWideChar);
+            int result = MultiByteToWideCharNative(CodePage, dwFlags, lpMultiByteStr, cbMultiByte, lpWideCharStr, cchWideChar);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -365,7 +365,7 @@ namespace Windows.Win32
         internal static unsafe BOOL SystemParametersInfo(SYSTEM_PARAMETERS_INFO_ACTION uiAction, uint uiParam, [Optional] void* pvParam, SYSTEM_PARAMETERS_INFO_UPDATE_FLAGS fWinIni)
         {
             Marshal.SetLastSystemError(0);
-            BOOL result = bbyy(uiAction, uiParam, pvParam, fWinIni);
+            BOOL result = SystemParametersInfoNative(uiAction, uiParam, pvParam, fWinIni);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -374,7 +374,7 @@ namespace Windows.Win32
         internal static LRESULT SendMessage(HWND hWnd, uint Msg, WPARAM wParam, LPARAM lParam)
         {
             Marshal.SetLastSystemError(0);
-            LRESULT result = bbyx(hWnd, Msg, wParam, lParam);
+            LRESULT result = SendMessageNative(hWnd, Msg, wParam, lParam);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
@@ -383,7 +383,7 @@ namespace Windows.Win32
         internal static unsafe BOOL SystemParametersInfoForDpi(uint uiAction, uint uiParam, [Optional] void* pvParam, uint fWinIni, uint dpi)
         {
             Marshal.SetLastSystemError(0);
-            BOOL result = bbyz(uiAction, uiParam, pvParam, fWinIni, dpi);
+            BOOL result = SystemParametersInfoForDpiNative(uiAction, uiParam, pvParam, fWinIni, dpi);
             Marshal.SetLastPInvokeError(Marshal.GetLastSystemError());
             return result;
         }
