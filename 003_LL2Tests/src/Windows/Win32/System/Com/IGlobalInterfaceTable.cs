@@ -62,10 +62,10 @@ namespace Windows.Win32.System.Com
         {
             try
             {
-                HRESULT hr = ComHelpers.UnwrapCCW<IGlobalInterfaceTable, IGlobalInterfaceTable.Interface>(pThis, out IGlobalInterfaceTable.Interface ______comObject);
+                HRESULT hr = ComHelpers.UnwrapCCW<IGlobalInterfaceTable, IGlobalInterfaceTable.Interface>(pThis, out IGlobalInterfaceTable.Interface comObject);
                 if (hr.Failed)
                     return hr;
-                return ______comObject.RegisterInterfaceInGlobal(pUnk, riid, pdwCookie);
+                return comObject.RegisterInterfaceInGlobal(pUnk, riid, pdwCookie);
             }
             catch (global::System.Exception e)
             {
@@ -78,10 +78,10 @@ namespace Windows.Win32.System.Com
         {
             try
             {
-                HRESULT hr = ComHelpers.UnwrapCCW<IGlobalInterfaceTable, IGlobalInterfaceTable.Interface>(pThis, out IGlobalInterfaceTable.Interface ______comObject);
+                HRESULT hr = ComHelpers.UnwrapCCW<IGlobalInterfaceTable, IGlobalInterfaceTable.Interface>(pThis, out IGlobalInterfaceTable.Interface comObject);
                 if (hr.Failed)
                     return hr;
-                return ______comObject.RevokeInterfaceFromGlobal(dwCookie);
+                return comObject.RevokeInterfaceFromGlobal(dwCookie);
             }
             catch (global::System.Exception e)
             {
@@ -103,10 +103,10 @@ namespace Windows.Win32.System.Com
         {
             try
             {
-                HRESULT hr = ComHelpers.UnwrapCCW<IGlobalInterfaceTable, IGlobalInterfaceTable.Interface>(pThis, out IGlobalInterfaceTable.Interface ______comObject);
+                HRESULT hr = ComHelpers.UnwrapCCW<IGlobalInterfaceTable, IGlobalInterfaceTable.Interface>(pThis, out IGlobalInterfaceTable.Interface comObject);
                 if (hr.Failed)
                     return hr;
-                return ______comObject.GetInterfaceFromGlobal(dwCookie, riid, ppv);
+                return comObject.GetInterfaceFromGlobal(dwCookie, riid, ppv);
             }
             catch (global::System.Exception e)
             {
@@ -118,19 +118,19 @@ namespace Windows.Win32.System.Com
             where T : unmanaged
         {
             ref IGlobalInterfaceTable _local = ref this;
-            HRESULT ______result;
-            void* ______ptr;
-            global::System.Guid ______guid = typeof(T).GUID;
-            ______result = _local.QueryInterface(in ______guid, out ______ptr);
-            if (______result.Succeeded)
+            HRESULT result;
+            void* ptr;
+            global::System.Guid guid = typeof(T).GUID;
+            result = _local.QueryInterface(in guid, out ptr);
+            if (result.Succeeded)
             {
-                ppv = (T*)______ptr;
+                ppv = (T*)ptr;
             }
             else
             {
                 ppv = null;
             }
-            return ______result;
+            return result;
         }
     }
 }
@@ -190,10 +190,10 @@ namespace Windows.Win32.System.Com
         {
             try
             {
-                HRESULT hr = ComHelpers.UnwrapCCW<IEnumUnknown, IEnumUnknown.Interface>(pThis, out IEnumUnknown.Interface ______comObject);
+                HRESULT hr = ComHelpers.UnwrapCCW<IEnumUnknown, IEnumUnknown.Interface>(pThis, out IEnumUnknown.Interface comObject);
                 if (hr.Failed)
                     return hr;
-                return ______comObject.Next(celt, rgelt, pceltFetched);
+                return comObject.Next(celt, rgelt, pceltFetched);
             }
             catch (global::System.Exception e)
             {
@@ -206,10 +206,10 @@ namespace Windows.Win32.System.Com
         {
             try
             {
-                HRESULT hr = ComHelpers.UnwrapCCW<IEnumUnknown, IEnumUnknown.Interface>(pThis, out IEnumUnknown.Interface ______comObject);
+                HRESULT hr = ComHelpers.UnwrapCCW<IEnumUnknown, IEnumUnknown.Interface>(pThis, out IEnumUnknown.Interface comObject);
                 if (hr.Failed)
                     return hr;
-                return ______comObject.Skip(celt);
+                return comObject.Skip(celt);
             }
             catch (global::System.Exception e)
             {
@@ -222,10 +222,10 @@ namespace Windows.Win32.System.Com
         {
             try
             {
-                HRESULT hr = ComHelpers.UnwrapCCW<IEnumUnknown, IEnumUnknown.Interface>(pThis, out IEnumUnknown.Interface ______comObject);
+                HRESULT hr = ComHelpers.UnwrapCCW<IEnumUnknown, IEnumUnknown.Interface>(pThis, out IEnumUnknown.Interface comObject);
                 if (hr.Failed)
                     return hr;
-                return ______comObject.Reset();
+                return comObject.Reset();
             }
             catch (global::System.Exception e)
             {
@@ -238,10 +238,10 @@ namespace Windows.Win32.System.Com
         {
             try
             {
-                HRESULT hr = ComHelpers.UnwrapCCW<IEnumUnknown, IEnumUnknown.Interface>(pThis, out IEnumUnknown.Interface ______comObject);
+                HRESULT hr = ComHelpers.UnwrapCCW<IEnumUnknown, IEnumUnknown.Interface>(pThis, out IEnumUnknown.Interface comObject);
                 if (hr.Failed)
                     return hr;
-                return ______comObject.Clone(ppenum);
+                return comObject.Clone(ppenum);
             }
             catch (global::System.Exception e)
             {
@@ -253,19 +253,19 @@ namespace Windows.Win32.System.Com
             where T : unmanaged
         {
             ref IEnumUnknown _local = ref this;
-            HRESULT ______result;
-            void* ______ptr;
-            global::System.Guid ______guid = typeof(T).GUID;
-            ______result = _local.QueryInterface(in ______guid, out ______ptr);
-            if (______result.Succeeded)
+            HRESULT result;
+            void* ptr;
+            global::System.Guid guid = typeof(T).GUID;
+            result = _local.QueryInterface(in guid, out ptr);
+            if (result.Succeeded)
             {
-                ppv = (T*)______ptr;
+                ppv = (T*)ptr;
             }
             else
             {
                 ppv = null;
             }
-            return ______result;
+            return result;
         }
     }
 }
