@@ -117,11 +117,10 @@ namespace Windows.Win32.System.Com
         internal unsafe HRESULT QueryInterface<T>(out T* ppv)
             where T : unmanaged
         {
-            ref IGlobalInterfaceTable _local = ref this;
             HRESULT result;
             void* ptr;
             global::System.Guid guid = typeof(T).GUID;
-            result = _local.QueryInterface(in guid, out ptr);
+            result = QueryInterface(in guid, out ptr);
             if (result.Succeeded)
             {
                 ppv = (T*)ptr;
@@ -252,11 +251,10 @@ namespace Windows.Win32.System.Com
         internal unsafe HRESULT QueryInterface<T>(out T* ppv)
             where T : unmanaged
         {
-            ref IEnumUnknown _local = ref this;
             HRESULT result;
             void* ptr;
             global::System.Guid guid = typeof(T).GUID;
-            result = _local.QueryInterface(in guid, out ptr);
+            result = QueryInterface(in guid, out ptr);
             if (result.Succeeded)
             {
                 ppv = (T*)ptr;

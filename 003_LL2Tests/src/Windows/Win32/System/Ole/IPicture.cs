@@ -444,9 +444,8 @@ namespace Windows.Win32.System.Ole
         internal HRESULT QueryInterface<T>(out T* ppv)
         where T : unmanaged
         {
-            ref IPicture _ = ref this;
             global::System.Guid iid = typeof(T).GUID;
-            HRESULT __hr = _.QueryInterface(in iid, out void* __unsafe_ppv);
+            HRESULT __hr = QueryInterface(in iid, out void* __unsafe_ppv);
             if (__hr.Succeeded)
             {
                 ppv = (T*)__unsafe_ppv;
@@ -591,9 +590,8 @@ namespace Windows.Win32.System.Ole
         internal HRESULT QueryInterface<T>(out T* ppv)
         where T : unmanaged
         {
-            ref IPictureDisp _ = ref this;
             global::System.Guid iid = typeof(T).GUID;
-            HRESULT __hr = _.QueryInterface(in iid, out void* __unsafe_ppv);
+            HRESULT __hr = QueryInterface(in iid, out void* __unsafe_ppv);
             if (__hr.Succeeded)
             {
                 ppv = (T*)__unsafe_ppv;
