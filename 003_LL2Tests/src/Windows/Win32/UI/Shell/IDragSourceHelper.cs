@@ -71,10 +71,9 @@ namespace Windows.Win32.UI.Shell
 
 		internal unsafe HRESULT QueryInterface<T>(out T* ppv) where T : unmanaged
 		{
-			ref var @this = ref this;
 			HRESULT result;
 			void* lpObject;
-			result = @this.QueryInterface(typeof(T).GUID, out lpObject);
+			result = QueryInterface(typeof(T).GUID, out lpObject);
 			if (result.Succeeded)
 				ppv = (T*)lpObject;
 			else
