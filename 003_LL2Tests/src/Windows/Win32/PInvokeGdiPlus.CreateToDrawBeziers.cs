@@ -11,8 +11,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpGraphics* pgraphics = &graphics)
             fixed (Windows.Win32.Graphics.GdiPlus.GpBitmap* pbitmap = &bitmap)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateCachedBitmap(pbitmap, pgraphics, pcachedBitmap);
-                return __result;
+                return GdipCreateCachedBitmap(pbitmap, pgraphics, pcachedBitmap);
             }
         }
 
@@ -23,8 +22,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpPath* pstrokePath = &strokePath)
             fixed (Windows.Win32.Graphics.GdiPlus.GpPath* pfillPath = &fillPath)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateCustomLineCap(pfillPath, pstrokePath, baseCap, baseInset, pcustomCap);
-                return __result;
+                return GdipCreateCustomLineCap(pfillPath, pstrokePath, baseCap, baseInset, pcustomCap);
             }
         }
 
@@ -33,8 +31,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.CGpEffect** peffect = &effect)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateEffect(guid, peffect);
-                return __result;
+                return GdipCreateEffect(guid, peffect);
             }
         }
 
@@ -44,8 +41,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpFont** pfont = &font)
             fixed (Windows.Win32.Graphics.GdiPlus.GpFontFamily* pfontFamily = &fontFamily)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateFont(pfontFamily, emSize, style, unit, pfont);
-                return __result;
+                return GdipCreateFont(pfontFamily, emSize, style, unit, pfont);
             }
         }
 
@@ -56,8 +52,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpFontCollection* pfontCollection = &fontCollection)
             fixed (char* pname = name)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateFontFamilyFromName((Windows.Win32.Foundation.PCWSTR)pname, pfontCollection, pfontFamily);
-                return __result;
+                return GdipCreateFontFamilyFromName((Windows.Win32.Foundation.PCWSTR)pname, pfontCollection, pfontFamily);
             }
         }
 
@@ -66,8 +61,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpFont** pfont = &font)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateFontFromDC(hdc, pfont);
-                return __result;
+                return GdipCreateFontFromDC(hdc, pfont);
             }
         }
 
@@ -77,8 +71,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpFont** pfont = &font)
             fixed (Windows.Win32.Graphics.Gdi.LOGFONTW* plogfont = &logfont)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateFontFromLogfont(hdc, plogfont, pfont);
-                return __result;
+                return GdipCreateFontFromLogfont(hdc, plogfont, pfont);
             }
         }
 
@@ -87,8 +80,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpGraphics** pgraphics = &graphics)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateFromHDC(hdc, pgraphics);
-                return __result;
+                return GdipCreateFromHDC(hdc, pgraphics);
             }
         }
 
@@ -97,8 +89,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpGraphics** pgraphics = &graphics)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateFromHDC2(hdc, hDevice, pgraphics);
-                return __result;
+                return GdipCreateFromHDC2(hdc, hDevice, pgraphics);
             }
         }
 
@@ -107,8 +98,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpGraphics** pgraphics = &graphics)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateFromHWND(hwnd, pgraphics);
-                return __result;
+                return GdipCreateFromHWND(hwnd, pgraphics);
             }
         }
 
@@ -117,8 +107,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpHatch** pbrush = &brush)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateHatchBrush(hatchstyle, forecol, backcol, pbrush);
-                return __result;
+                return GdipCreateHatchBrush(hatchstyle, forecol, backcol, pbrush);
             }
         }
 
@@ -128,8 +117,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.Gdi.HBITMAP* phbmReturn = &hbmReturn)
             fixed (Windows.Win32.Graphics.GdiPlus.GpBitmap* pbitmap = &bitmap)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateHBITMAPFromBitmap(pbitmap, phbmReturn, background);
-                return __result;
+                return GdipCreateHBITMAPFromBitmap(pbitmap, phbmReturn, background);
             }
         }
 
@@ -139,8 +127,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.UI.WindowsAndMessaging.HICON* phbmReturn = &hbmReturn)
             fixed (Windows.Win32.Graphics.GdiPlus.GpBitmap* pbitmap = &bitmap)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateHICONFromBitmap(pbitmap, phbmReturn);
-                return __result;
+                return GdipCreateHICONFromBitmap(pbitmap, phbmReturn);
             }
         }
 
@@ -149,8 +136,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpImageAttributes** pimageattr = &imageattr)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateImageAttributes(pimageattr);
-                return __result;
+                return GdipCreateImageAttributes(pimageattr);
             }
         }
 
@@ -161,8 +147,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.PointF* ppoint2 = &point2)
             fixed (Windows.Win32.Graphics.GdiPlus.PointF* ppoint1 = &point1)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateLineBrush(ppoint1, ppoint2, color1, color2, wrapMode, plineGradient);
-                return __result;
+                return GdipCreateLineBrush(ppoint1, ppoint2, color1, color2, wrapMode, plineGradient);
             }
         }
 
@@ -172,8 +157,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpLineGradient** plineGradient = &lineGradient)
             fixed (Windows.Win32.Graphics.GdiPlus.RectF* prect = &rect)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateLineBrushFromRect(prect, color1, color2, mode, wrapMode, plineGradient);
-                return __result;
+                return GdipCreateLineBrushFromRect(prect, color1, color2, mode, wrapMode, plineGradient);
             }
         }
 
@@ -183,8 +167,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpLineGradient** plineGradient = &lineGradient)
             fixed (Windows.Win32.Graphics.GdiPlus.RectF* prect = &rect)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateLineBrushFromRectWithAngle(prect, color1, color2, angle, isAngleScalable, wrapMode, plineGradient);
-                return __result;
+                return GdipCreateLineBrushFromRectWithAngle(prect, color1, color2, angle, isAngleScalable, wrapMode, plineGradient);
             }
         }
 
@@ -193,8 +176,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.Matrix** pmatrix = &matrix)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateMatrix(pmatrix);
-                return __result;
+                return GdipCreateMatrix(pmatrix);
             }
         }
 
@@ -203,8 +185,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.Matrix** pmatrix = &matrix)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateMatrix2(m11, m12, m21, m22, dx, dy, pmatrix);
-                return __result;
+                return GdipCreateMatrix2(m11, m12, m21, m22, dx, dy, pmatrix);
             }
         }
 
@@ -215,8 +196,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.PointF* pdstplg = &dstplg)
             fixed (Windows.Win32.Graphics.GdiPlus.RectF* prect = &rect)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateMatrix3(prect, pdstplg, pmatrix);
-                return __result;
+                return GdipCreateMatrix3(prect, pdstplg, pmatrix);
             }
         }
 
@@ -227,8 +207,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.Point* pdstplg = &dstplg)
             fixed (Windows.Win32.Graphics.GdiPlus.Rect* prect = &rect)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateMatrix3I(prect, pdstplg, pmatrix);
-                return __result;
+                return GdipCreateMatrix3I(prect, pdstplg, pmatrix);
             }
         }
 
@@ -237,8 +216,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpMetafile** pmetafile = &metafile)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateMetafileFromEmf(hEmf, deleteEmf, pmetafile);
-                return __result;
+                return GdipCreateMetafileFromEmf(hEmf, deleteEmf, pmetafile);
             }
         }
 
@@ -248,8 +226,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpMetafile** pmetafile = &metafile)
             fixed (char* pfile = @file)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateMetafileFromFile((Windows.Win32.Foundation.PCWSTR)pfile, pmetafile);
-                return __result;
+                return GdipCreateMetafileFromFile((Windows.Win32.Foundation.PCWSTR)pfile, pmetafile);
             }
         }
 
@@ -258,8 +235,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpMetafile** pmetafile = &metafile)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateMetafileFromStream(stream, pmetafile);
-                return __result;
+                return GdipCreateMetafileFromStream(stream, pmetafile);
             }
         }
 
@@ -269,8 +245,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpMetafile** pmetafile = &metafile)
             fixed (Windows.Win32.Graphics.GdiPlus.WmfPlaceableFileHeader* pwmfPlaceableFileHeader = &wmfPlaceableFileHeader)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateMetafileFromWmf(hWmf, deleteWmf, pwmfPlaceableFileHeader, pmetafile);
-                return __result;
+                return GdipCreateMetafileFromWmf(hWmf, deleteWmf, pwmfPlaceableFileHeader, pmetafile);
             }
         }
 
@@ -279,8 +254,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpPath** ppath = &path)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreatePath(brushMode, ppath);
-                return __result;
+                return GdipCreatePath(brushMode, ppath);
             }
         }
 
@@ -291,8 +265,7 @@ namespace Windows.Win32
             fixed (byte* pparam1 = &param1)
             fixed (Windows.Win32.Graphics.GdiPlus.PointF* pparam0 = &param0)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreatePath2(pparam0, pparam1, param2, param3, ppath);
-                return __result;
+                return GdipCreatePath2(pparam0, pparam1, param2, param3, ppath);
             }
         }
 
@@ -303,8 +276,7 @@ namespace Windows.Win32
             fixed (byte* pparam1 = &param1)
             fixed (Windows.Win32.Graphics.GdiPlus.Point* pparam0 = &param0)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreatePath2I(pparam0, pparam1, param2, param3, ppath);
-                return __result;
+                return GdipCreatePath2I(pparam0, pparam1, param2, param3, ppath);
             }
         }
 
@@ -314,8 +286,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpPathGradient** ppolyGradient = &polyGradient)
             fixed (Windows.Win32.Graphics.GdiPlus.PointF* ppoints = &points)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreatePathGradient(ppoints, count, wrapMode, ppolyGradient);
-                return __result;
+                return GdipCreatePathGradient(ppoints, count, wrapMode, ppolyGradient);
             }
         }
 
@@ -325,8 +296,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpPathGradient** ppolyGradient = &polyGradient)
             fixed (Windows.Win32.Graphics.GdiPlus.GpPath* ppath = &path)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreatePathGradientFromPath(ppath, ppolyGradient);
-                return __result;
+                return GdipCreatePathGradientFromPath(ppath, ppolyGradient);
             }
         }
 
@@ -336,8 +306,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpPathGradient** ppolyGradient = &polyGradient)
             fixed (Windows.Win32.Graphics.GdiPlus.Point* ppoints = &points)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreatePathGradientI(ppoints, count, wrapMode, ppolyGradient);
-                return __result;
+                return GdipCreatePathGradientI(ppoints, count, wrapMode, ppolyGradient);
             }
         }
 
@@ -347,8 +316,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpPath* ppath = &path)
             fixed (Windows.Win32.Graphics.GdiPlus.GpPathIterator** piterator = &iterator)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreatePathIter(piterator, ppath);
-                return __result;
+                return GdipCreatePathIter(piterator, ppath);
             }
         }
 
@@ -357,8 +325,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpPen** ppen = &pen)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreatePen1(color, width, unit, ppen);
-                return __result;
+                return GdipCreatePen1(color, width, unit, ppen);
             }
         }
 
@@ -368,8 +335,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpPen** ppen = &pen)
             fixed (Windows.Win32.Graphics.GdiPlus.GpBrush* pbrush = &brush)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreatePen2(pbrush, width, unit, ppen);
-                return __result;
+                return GdipCreatePen2(pbrush, width, unit, ppen);
             }
         }
 
@@ -378,8 +344,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpRegion** pregion = &region)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateRegion(pregion);
-                return __result;
+                return GdipCreateRegion(pregion);
             }
         }
 
@@ -388,8 +353,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpRegion** pregion = &region)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateRegionHrgn(hRgn, pregion);
-                return __result;
+                return GdipCreateRegionHrgn(hRgn, pregion);
             }
         }
 
@@ -399,8 +363,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpRegion** pregion = &region)
             fixed (Windows.Win32.Graphics.GdiPlus.GpPath* ppath = &path)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateRegionPath(ppath, pregion);
-                return __result;
+                return GdipCreateRegionPath(ppath, pregion);
             }
         }
 
@@ -410,8 +373,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpRegion** pregion = &region)
             fixed (Windows.Win32.Graphics.GdiPlus.RectF* prect = &rect)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateRegionRect(prect, pregion);
-                return __result;
+                return GdipCreateRegionRect(prect, pregion);
             }
         }
 
@@ -421,8 +383,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpRegion** pregion = &region)
             fixed (byte* pregionData = &regionData)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateRegionRgnData(pregionData, size, pregion);
-                return __result;
+                return GdipCreateRegionRgnData(pregionData, size, pregion);
             }
         }
 
@@ -431,8 +392,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpSolidFill** pbrush = &brush)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateSolidFill(color, pbrush);
-                return __result;
+                return GdipCreateSolidFill(color, pbrush);
             }
         }
 
@@ -441,8 +401,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpStringFormat** pformat = &format)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateStringFormat(formatAttributes, language, pformat);
-                return __result;
+                return GdipCreateStringFormat(formatAttributes, language, pformat);
             }
         }
 
@@ -452,8 +411,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpTexture** ptexture = &texture)
             fixed (Windows.Win32.Graphics.GdiPlus.GpImage* pimage = &image)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateTexture(pimage, wrapmode, ptexture);
-                return __result;
+                return GdipCreateTexture(pimage, wrapmode, ptexture);
             }
         }
 
@@ -463,8 +421,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpTexture** ptexture = &texture)
             fixed (Windows.Win32.Graphics.GdiPlus.GpImage* pimage = &image)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateTexture2(pimage, wrapmode, x, y, width, height, ptexture);
-                return __result;
+                return GdipCreateTexture2(pimage, wrapmode, x, y, width, height, ptexture);
             }
         }
 
@@ -475,8 +432,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpImageAttributes* pimageAttributes = &imageAttributes)
             fixed (Windows.Win32.Graphics.GdiPlus.GpImage* pimage = &image)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipCreateTextureIA(pimage, pimageAttributes, x, y, width, height, ptexture);
-                return __result;
+                return GdipCreateTextureIA(pimage, pimageAttributes, x, y, width, height, ptexture);
             }
         }
 
@@ -485,8 +441,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpBrush* pbrush = &brush)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDeleteBrush(pbrush);
-                return __result;
+                return GdipDeleteBrush(pbrush);
             }
         }
 
@@ -495,8 +450,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpCachedBitmap* pcachedBitmap = &cachedBitmap)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDeleteCachedBitmap(pcachedBitmap);
-                return __result;
+                return GdipDeleteCachedBitmap(pcachedBitmap);
             }
         }
 
@@ -505,8 +459,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpCustomLineCap* pcustomCap = &customCap)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDeleteCustomLineCap(pcustomCap);
-                return __result;
+                return GdipDeleteCustomLineCap(pcustomCap);
             }
         }
 
@@ -515,8 +468,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.CGpEffect* peffect = &effect)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDeleteEffect(peffect);
-                return __result;
+                return GdipDeleteEffect(peffect);
             }
         }
 
@@ -525,8 +477,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpFont* pfont = &font)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDeleteFont(pfont);
-                return __result;
+                return GdipDeleteFont(pfont);
             }
         }
 
@@ -535,8 +486,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpFontFamily* pfontFamily = &fontFamily)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDeleteFontFamily(pfontFamily);
-                return __result;
+                return GdipDeleteFontFamily(pfontFamily);
             }
         }
 
@@ -545,8 +495,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpGraphics* pgraphics = &graphics)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDeleteGraphics(pgraphics);
-                return __result;
+                return GdipDeleteGraphics(pgraphics);
             }
         }
 
@@ -555,8 +504,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.Matrix* pmatrix = &matrix)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDeleteMatrix(pmatrix);
-                return __result;
+                return GdipDeleteMatrix(pmatrix);
             }
         }
 
@@ -565,8 +513,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpPath* ppath = &path)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDeletePath(ppath);
-                return __result;
+                return GdipDeletePath(ppath);
             }
         }
 
@@ -575,8 +522,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpPathIterator* piterator = &iterator)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDeletePathIter(piterator);
-                return __result;
+                return GdipDeletePathIter(piterator);
             }
         }
 
@@ -585,8 +531,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpPen* ppen = &pen)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDeletePen(ppen);
-                return __result;
+                return GdipDeletePen(ppen);
             }
         }
 
@@ -595,8 +540,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpFontCollection** pfontCollection = &fontCollection)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDeletePrivateFontCollection(pfontCollection);
-                return __result;
+                return GdipDeletePrivateFontCollection(pfontCollection);
             }
         }
 
@@ -605,8 +549,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpRegion* pregion = &region)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDeleteRegion(pregion);
-                return __result;
+                return GdipDeleteRegion(pregion);
             }
         }
 
@@ -615,8 +558,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpStringFormat* pformat = &format)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDeleteStringFormat(pformat);
-                return __result;
+                return GdipDeleteStringFormat(pformat);
             }
         }
 
@@ -625,8 +567,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpImage* pimage = &image)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDisposeImage(pimage);
-                return __result;
+                return GdipDisposeImage(pimage);
             }
         }
 
@@ -635,8 +576,7 @@ namespace Windows.Win32
         {
             fixed (Windows.Win32.Graphics.GdiPlus.GpImageAttributes* pimageattr = &imageattr)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDisposeImageAttributes(pimageattr);
-                return __result;
+                return GdipDisposeImageAttributes(pimageattr);
             }
         }
 
@@ -646,8 +586,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpPen* ppen = &pen)
             fixed (Windows.Win32.Graphics.GdiPlus.GpGraphics* pgraphics = &graphics)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawArc(pgraphics, ppen, x, y, width, height, startAngle, sweepAngle);
-                return __result;
+                return GdipDrawArc(pgraphics, ppen, x, y, width, height, startAngle, sweepAngle);
             }
         }
 
@@ -657,8 +596,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpPen* ppen = &pen)
             fixed (Windows.Win32.Graphics.GdiPlus.GpGraphics* pgraphics = &graphics)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawBezier(pgraphics, ppen, x1, y1, x2, y2, x3, y3, x4, y4);
-                return __result;
+                return GdipDrawBezier(pgraphics, ppen, x1, y1, x2, y2, x3, y3, x4, y4);
             }
         }
 
@@ -669,8 +607,7 @@ namespace Windows.Win32
             fixed (Windows.Win32.Graphics.GdiPlus.GpPen* ppen = &pen)
             fixed (Windows.Win32.Graphics.GdiPlus.GpGraphics* pgraphics = &graphics)
             {
-                Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawBeziers(pgraphics, ppen, ppoints, count);
-                return __result;
+                return GdipDrawBeziers(pgraphics, ppen, ppoints, count);
             }
         }
     }

@@ -8,8 +8,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawBeziersI(pGraphics, pPen, pPoints, count);
-                return __result;
+                return GdipDrawBeziersI(pGraphics, pPen, pPoints, count);
             }
         }
 
@@ -18,8 +17,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpCachedBitmap* pCachedBitmap = &cachedBitmap)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawCachedBitmap(pGraphics, pCachedBitmap, x, y);
-                return __result;
+                return GdipDrawCachedBitmap(pGraphics, pCachedBitmap, x, y);
             }
         }
 
@@ -29,8 +27,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawClosedCurve(pGraphics, pPen, pPoints, count);
-                return __result;
+                return GdipDrawClosedCurve(pGraphics, pPen, pPoints, count);
             }
         }
 
@@ -40,8 +37,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawClosedCurve2(pGraphics, pPen, pPoints, count, tension);
-                return __result;
+                return GdipDrawClosedCurve2(pGraphics, pPen, pPoints, count, tension);
             }
         }
 
@@ -51,8 +47,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawClosedCurve2I(pGraphics, pPen, pPoints, count, tension);
-                return __result;
+                return GdipDrawClosedCurve2I(pGraphics, pPen, pPoints, count, tension);
             }
         }
 
@@ -62,8 +57,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawClosedCurveI(pGraphics, pPen, pPoints, count);
-                return __result;
+                return GdipDrawClosedCurveI(pGraphics, pPen, pPoints, count);
             }
         }
 
@@ -73,8 +67,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawCurve(pGraphics, pPen, pPoints, count);
-                return __result;
+                return GdipDrawCurve(pGraphics, pPen, pPoints, count);
             }
         }
 
@@ -84,8 +77,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawCurve2(pGraphics, pPen, pPoints, count, tension);
-                return __result;
+                return GdipDrawCurve2(pGraphics, pPen, pPoints, count, tension);
             }
         }
 
@@ -95,8 +87,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawCurve2I(pGraphics, pPen, pPoints, count, tension);
-                return __result;
+                return GdipDrawCurve2I(pGraphics, pPen, pPoints, count, tension);
             }
         }
 
@@ -106,8 +97,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawCurve3(pGraphics, pPen, pPoints, count, offset, numberOfSegments, tension);
-                return __result;
+                return GdipDrawCurve3(pGraphics, pPen, pPoints, count, offset, numberOfSegments, tension);
             }
         }
 
@@ -117,8 +107,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawCurve3I(pGraphics, pPen, pPoints, count, offset, numberOfSegments, tension);
-                return __result;
+                return GdipDrawCurve3I(pGraphics, pPen, pPoints, count, offset, numberOfSegments, tension);
             }
         }
 
@@ -128,8 +117,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawCurveI(pGraphics, pPen, pPoints, count);
-                return __result;
+                return GdipDrawCurveI(pGraphics, pPen, pPoints, count);
             }
         }
 
@@ -138,8 +126,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawEllipse(pGraphics, pPen, x, y, width, height);
-                return __result;
+                return GdipDrawEllipse(pGraphics, pPen, x, y, width, height);
             }
         }
 
@@ -148,8 +135,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpImage* pImage = &image)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawImage(pGraphics, pImage, x, y);
-                return __result;
+                return GdipDrawImage(pGraphics, pImage, x, y);
             }
         }
 
@@ -162,8 +148,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpImage* pImage = &image)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawImageFX(pGraphics, pImage, pSource, pXForm, pEffect, pImageAttributes, srcUnit);
-                return __result;
+                return GdipDrawImageFX(pGraphics, pImage, pSource, pXForm, pEffect, pImageAttributes, srcUnit);
             }
         }
 
@@ -172,8 +157,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpImage* pImage = &image)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawImagePointRect(pGraphics, pImage, x, y, srcx, srcy, srcwidth, srcheight, srcUnit);
-                return __result;
+                return GdipDrawImagePointRect(pGraphics, pImage, x, y, srcx, srcy, srcwidth, srcheight, srcUnit);
             }
         }
 
@@ -183,8 +167,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpImage* pImage = &image)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawImagePoints(pGraphics, pImage, pDstpoints, count);
-                return __result;
+                return GdipDrawImagePoints(pGraphics, pImage, pDstpoints, count);
             }
         }
 
@@ -194,8 +177,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpImage* pImage = &image)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawImagePointsI(pGraphics, pImage, pDstpoints, count);
-                return __result;
+                return GdipDrawImagePointsI(pGraphics, pImage, pDstpoints, count);
             }
         }
 
@@ -206,8 +188,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpImage* pImage = &image)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawImagePointsRect(pGraphics, pImage, pPoints, count, srcx, srcy, srcwidth, srcheight, srcUnit, pImageAttributes, callback, callbackData);
-                return __result;
+                return GdipDrawImagePointsRect(pGraphics, pImage, pPoints, count, srcx, srcy, srcwidth, srcheight, srcUnit, pImageAttributes, callback, callbackData);
             }
         }
 
@@ -218,8 +199,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpImage* pImage = &image)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawImagePointsRectI(pGraphics, pImage, pPoints, count, srcx, srcy, srcwidth, srcheight, srcUnit, pImageAttributes, callback, callbackData);
-                return __result;
+                return GdipDrawImagePointsRectI(pGraphics, pImage, pPoints, count, srcx, srcy, srcwidth, srcheight, srcUnit, pImageAttributes, callback, callbackData);
             }
         }
 
@@ -228,8 +208,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpImage* pImage = &image)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawImageRect(pGraphics, pImage, x, y, width, height);
-                return __result;
+                return GdipDrawImageRect(pGraphics, pImage, x, y, width, height);
             }
         }
 
@@ -239,8 +218,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpImage* pImage = &image)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawImageRectRect(pGraphics, pImage, dstx, dsty, dstwidth, dstheight, srcx, srcy, srcwidth, srcheight, srcUnit, pImageAttributes, callback, callbackData);
-                return __result;
+                return GdipDrawImageRectRect(pGraphics, pImage, dstx, dsty, dstwidth, dstheight, srcx, srcy, srcwidth, srcheight, srcUnit, pImageAttributes, callback, callbackData);
             }
         }
 
@@ -249,8 +227,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawLine(pGraphics, pPen, x1, y1, x2, y2);
-                return __result;
+                return GdipDrawLine(pGraphics, pPen, x1, y1, x2, y2);
             }
         }
 
@@ -260,8 +237,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawLines(pGraphics, pPen, pPoints, count);
-                return __result;
+                return GdipDrawLines(pGraphics, pPen, pPoints, count);
             }
         }
 
@@ -271,8 +247,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawLinesI(pGraphics, pPen, pPoints, count);
-                return __result;
+                return GdipDrawLinesI(pGraphics, pPen, pPoints, count);
             }
         }
 
@@ -282,8 +257,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawPath(pGraphics, pPen, pPath);
-                return __result;
+                return GdipDrawPath(pGraphics, pPen, pPath);
             }
         }
 
@@ -292,8 +266,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawPie(pGraphics, pPen, x, y, width, height, startAngle, sweepAngle);
-                return __result;
+                return GdipDrawPie(pGraphics, pPen, x, y, width, height, startAngle, sweepAngle);
             }
         }
 
@@ -303,8 +276,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawPolygon(pGraphics, pPen, pPoints, count);
-                return __result;
+                return GdipDrawPolygon(pGraphics, pPen, pPoints, count);
             }
         }
 
@@ -314,8 +286,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawPolygonI(pGraphics, pPen, pPoints, count);
-                return __result;
+                return GdipDrawPolygonI(pGraphics, pPen, pPoints, count);
             }
         }
 
@@ -324,8 +295,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawRectangle(pGraphics, pPen, x, y, width, height);
-                return __result;
+                return GdipDrawRectangle(pGraphics, pPen, x, y, width, height);
             }
         }
 
@@ -335,8 +305,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawRectangles(pGraphics, pPen, pRects, count);
-                return __result;
+                return GdipDrawRectangles(pGraphics, pPen, pRects, count);
             }
         }
 
@@ -346,8 +315,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpPen* pPen = &pen)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawRectanglesI(pGraphics, pPen, pRects, count);
-                return __result;
+                return GdipDrawRectanglesI(pGraphics, pPen, pRects, count);
             }
         }
 
@@ -360,8 +328,7 @@ namespace Windows.Win32
             fixed (char* pString = @string)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipDrawString(pGraphics, pString, length, pFont, pLayoutRect, pStringFormat, pBrush);
-                return __result;
+                return GdipDrawString(pGraphics, pString, length, pFont, pLayoutRect, pStringFormat, pBrush);
             }
         }
 
@@ -369,8 +336,7 @@ namespace Windows.Win32
         {
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipEndContainer(pGraphics, state);
-                return __result;
+                return GdipEndContainer(pGraphics, state);
             }
         }
 
@@ -381,8 +347,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpMetafile* pMetafile = &metafile)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipEnumerateMetafileDestPoint(pGraphics, pMetafile, pDestPoint, callback, callbackData, pImageAttributes);
-                return __result;
+                return GdipEnumerateMetafileDestPoint(pGraphics, pMetafile, pDestPoint, callback, callbackData, pImageAttributes);
             }
         }
 
@@ -393,8 +358,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpMetafile* pMetafile = &metafile)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipEnumerateMetafileDestPoints(pGraphics, pMetafile, pDestPoints, count, callback, callbackData, pImageAttributes);
-                return __result;
+                return GdipEnumerateMetafileDestPoints(pGraphics, pMetafile, pDestPoints, count, callback, callbackData, pImageAttributes);
             }
         }
 
@@ -405,8 +369,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpMetafile* pMetafile = &metafile)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipEnumerateMetafileDestPointsI(pGraphics, pMetafile, pDestPoints, count, callback, callbackData, pImageAttributes);
-                return __result;
+                return GdipEnumerateMetafileDestPointsI(pGraphics, pMetafile, pDestPoints, count, callback, callbackData, pImageAttributes);
             }
         }
 
@@ -417,8 +380,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpMetafile* pMetafile = &metafile)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipEnumerateMetafileDestRect(pGraphics, pMetafile, pDestRect, callback, callbackData, pImageAttributes);
-                return __result;
+                return GdipEnumerateMetafileDestRect(pGraphics, pMetafile, pDestRect, callback, callbackData, pImageAttributes);
             }
         }
 
@@ -430,8 +392,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpMetafile* pMetafile = &metafile)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipEnumerateMetafileSrcRectDestPoint(pGraphics, pMetafile, pDestPoint, pSrcRect, srcUnit, callback, callbackData, pImageAttributes);
-                return __result;
+                return GdipEnumerateMetafileSrcRectDestPoint(pGraphics, pMetafile, pDestPoint, pSrcRect, srcUnit, callback, callbackData, pImageAttributes);
             }
         }
 
@@ -443,8 +404,7 @@ namespace Windows.Win32
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpMetafile* pMetafile = &metafile)
             fixed (global::Windows.Win32.Graphics.GdiPlus.GpGraphics* pGraphics = &graphics)
             {
-                global::Windows.Win32.Graphics.GdiPlus.Status __result = GdipEnumerateMetafileSrcRectDestPoints(pGraphics, pMetafile, pDestPoints, count, pSrcRect, srcUnit, callback, callbackData, pImageAttributes);
-                return __result;
+                return GdipEnumerateMetafileSrcRectDestPoints(pGraphics, pMetafile, pDestPoints, count, pSrcRect, srcUnit, callback, callbackData, pImageAttributes);
             }
         }
     }
