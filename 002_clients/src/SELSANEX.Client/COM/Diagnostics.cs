@@ -54,25 +54,25 @@ namespace SELSANEX.Client.COM
             report.Loaded.Add(Describe(root, null));
             while (queue.Count > 0)
             {
-                AssemblyName ref1 = queue.Dequeue();
-                if (seen.Add(ref1.FullName) == false) continue;
+                AssemblyName reference = queue.Dequeue();
+                if (seen.Add(reference.FullName) == false) continue;
 
                 Assembly asm;
-                try { asm = Assembly.Load(ref1); }
+                try { asm = Assembly.Load(reference); }
                 catch (Exception ex)
                 {
-                    report.Errors.Add(ref1.FullName + ": " + ComError.Describe(ex));
+                    report.Errors.Add(reference.FullName + ": " + ComError.Describe(ex));
                     continue;
                 }
                 if (asm.GlobalAssemblyCache) continue;
 
-                string line = Describe(asm, ref1.Version);
+                string line = Describe(asm, reference.Version);
                 if (report.Loaded.Contains(line) == false)
                     report.Loaded.Add(line);
                 if (visited.Add(asm.FullName))
                 {
-                    foreach (AssemblyName nn in asm.GetReferencedAssemblies())
-                        queue.Enqueue(nn);
+                    foreach (AssemblyName referenced in asm.GetReferencedAssemblies())
+                        queue.Enqueue(referenced);
                 }
             }
             report.Loaded.Sort(1, report.Loaded.Count - 1, StringComparer.OrdinalIgnoreCase);
@@ -82,11 +82,11 @@ namespace SELSANEX.Client.COM
         private static string Describe(Assembly asm, Version requestedVersion)
         {
             AssemblyName aname = asm.GetName();
-            string rver = requestedVersion != null && requestedVersion != aname.Version ? " (angefordert " + requestedVersion + ")" : string.Empty;
+            string requested = requestedVersion != null && requestedVersion != aname.Version ? " (angefordert " + requestedVersion + ")" : string.Empty;
             string location;
             try { location = asm.Location; }
             catch (Exception) { location = string.Empty; }
-            return aname.Name + " " + aname.Version + rver + " " + location;
+            return aname.Name + " " + aname.Version + requested + " " + location;
         }
 
         internal sealed class Report
