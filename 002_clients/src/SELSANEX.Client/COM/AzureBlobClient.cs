@@ -106,8 +106,7 @@ namespace SELSANEX.Client.COM
             {
                 if (File.Exists(localFile))
                 {
-                    FileInfo fi = new FileInfo(localFile);
-                    fileSize = fi.Length;
+                    fileSize = new FileInfo(localFile).Length;
 
                     // Siehe GetFile: der Handler darf über den Task hinaus nicht hängen bleiben
                     EventHandler<long> handler = (sender, e) => SRV_ProgressChanged(sender, e, fileSize);
@@ -134,12 +133,12 @@ namespace SELSANEX.Client.COM
 
         public void SRV_ProgressChanged(object sender, long progress, long? fileSize)
         {
-            double d = 0;
+            double percent = 0;
             if (fileSize.HasValue)
-                if ((fileSize ?? 0) > 0 && progress > 0)
+                if (fileSize > 0 && progress > 0)
                 {
-                    d = (100d / fileSize).Value * progress;
-                    ReportProgress(d);
+                    percent = 100d / fileSize.Value * progress;
+                    ReportProgress(percent);
                 }
         }
 

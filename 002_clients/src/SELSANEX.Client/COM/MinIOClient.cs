@@ -140,15 +140,14 @@ namespace SELSANEX.Client.COM
 
         public void SRV_ProgressChanged(object sender, long progress, long? fileSize)
         {
-            double retVal = 0;
+            double percent = 0;
             if (fileSize != null)
             {
                 if (fileSize > 0 && progress > 0)
                 {
                     double onePercent = 100.0 / (double)fileSize;
-                    double fProgress = (double)progress;
-                    retVal = (onePercent * fProgress);
-                    ReportProgress(retVal);
+                    percent = onePercent * progress;
+                    ReportProgress(percent);
                 }
             }
         }
