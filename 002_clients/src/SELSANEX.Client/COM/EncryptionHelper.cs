@@ -68,8 +68,7 @@ namespace SELSANEX.Client.COM
             ComResult result = new ComResult();
             try
             {
-                StatusCode sc = EncryptionService.EncryptFile(srcFile, destFile, password);
-                result.Result = sc;
+                result.Result = EncryptionService.EncryptFile(srcFile, destFile, password);
             }
             catch (Exception ex) when (ex is ArgumentException || ex is ArgumentNullException)
             {
@@ -90,8 +89,7 @@ namespace SELSANEX.Client.COM
             ComResult result = new ComResult();
             try
             {
-                StatusCode sc = EncryptionService.DecryptFile(encFile, destFile, password);
-                result.Result = sc;
+                result.Result = EncryptionService.DecryptFile(encFile, destFile, password);
             }
             catch (Exception ex) when (ex is ArgumentException || ex is ArgumentNullException)
             {
