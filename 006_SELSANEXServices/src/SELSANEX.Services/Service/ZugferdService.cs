@@ -475,7 +475,7 @@ namespace SELSANEX.Services.Service
 
         private InvoiceDescriptor BuildDescriptor(EInvoiceTotals totals)
         {
-            bool taxOnly = _inv.Lines.Any(l => l.Category == TaxCategoryCodes.O);
+            bool hasNotTaxable = _inv.Lines.Any(l => l.Category == TaxCategoryCodes.O);
 
             InvoiceDescriptor d = InvoiceDescriptor.CreateInvoice(_inv.InvoiceNo,
                 _inv.InvoiceDate.Value, CurrencyCodes.EUR);
@@ -498,7 +498,7 @@ namespace SELSANEX.Services.Service
             string regCourt = _inv.RegisterCourt.Length > 0 ? "Registergericht " + _inv.RegisterCourt : null;
             d.SetSeller(s.Name, s.Zip, s.City, s.Street, s.Country, sellerTaxNo, legalOrganization: legal,
                 description: regCourt);
-            if (!taxOnly && _inv.SellerVatId.Length > 0)
+            if (!hasNotTaxable && _inv.SellerVatId.Length > 0)
                 d.AddSellerTaxRegistration(_inv.SellerVatId, TaxRegistrationSchemeID.VA);
             if (_inv.SellerTaxNo.Length > 0)
                 d.AddSellerTaxRegistration(_inv.SellerTaxNo, TaxRegistrationSchemeID.FC);
@@ -509,7 +509,7 @@ namespace SELSANEX.Services.Service
 
             PartyData b = _inv.Buyer;
             d.SetBuyer(b.Name, b.Zip, b.City, b.Street, b.Country);
-            if (!taxOnly && _inv.BuyerVatId.Length > 0)
+            if (!hasNotTaxable && _inv.BuyerVatId.Length > 0)
                 d.AddBuyerTaxRegistration(_inv.BuyerVatId, TaxRegistrationSchemeID.VA);
 
             if (_inv.LeitwegId.Length > 0)
