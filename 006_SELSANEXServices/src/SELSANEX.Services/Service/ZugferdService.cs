@@ -105,10 +105,10 @@ namespace SELSANEX.Services.Service
         {
             switch ((profile ?? "").Trim().ToUpperInvariant())
             {
-                case "EN16931":
+                case ProfileEN16931:
                     _profile = Profile.EN16931;
                     break;
-                case "XRECHNUNG":
+                case ProfileXRechnung:
                     _profile = Profile.XRechnung;
                     break;
                 default:
