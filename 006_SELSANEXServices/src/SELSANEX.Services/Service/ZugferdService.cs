@@ -672,8 +672,8 @@ namespace SELSANEX.Services.Service
             string code = Clean(unit);
             if (code.Length >= 2 && code.Length <= 3 && code.All(char.IsLetterOrDigit)
                 && !code.All(char.IsDigit)   // reine Ziffernfolgen sind keine Codes
-                && Enum.TryParse(code.ToUpperInvariant(), out QuantityCodes code2))
-                return code2;
+                && Enum.TryParse(code.ToUpperInvariant(), out QuantityCodes unitCode))
+                return unitCode;
 
             return QuantityCodes.C62;   // Stück
         }
