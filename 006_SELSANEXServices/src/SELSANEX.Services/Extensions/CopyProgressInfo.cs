@@ -4,7 +4,7 @@ namespace SELSANEX.Services.Extensions
 {
     public class CopyProgressInfo
     {
-        private long _byetestransfered;
+        private long _bytesTransferred;
         public event EventHandler<ProgressEventArgs> BytesTransferedChanged;
 
         protected virtual void OnBytesTransferedChanged(ProgressEventArgs e)
@@ -14,11 +14,11 @@ namespace SELSANEX.Services.Extensions
 
         public long BytesTransfered
         {
-            get { return _byetestransfered; }
+            get { return _bytesTransferred; }
             set
             {
-                _byetestransfered = value;
-                var args = new ProgressEventArgs {Processedbytes = _byetestransfered};
+                _bytesTransferred = value;
+                var args = new ProgressEventArgs {Processedbytes = _bytesTransferred};
                 OnBytesTransferedChanged(args);
             }
         }
