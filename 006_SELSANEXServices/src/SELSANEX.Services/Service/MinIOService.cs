@@ -314,7 +314,6 @@ namespace SELSANEX.Services.Service
 
         public async Task<StatusCode> ObjectExists(string objId)
         {
-            MinIOObjectStatus objStat = new MinIOObjectStatus();
             StatusCode status = StatusCode.Ok;
 
             try
