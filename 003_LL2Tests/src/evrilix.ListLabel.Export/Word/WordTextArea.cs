@@ -11,7 +11,7 @@ namespace evrilix.ListLabel.Export.Word
 {
     public class WordTextArea : WordObject
     {
-        private evrilix.ListLabel.Export.Word.Properties.WordTextAreaPropeties _properties;
+        private evrilix.ListLabel.Export.Word.Properties.WordTextAreaProperties _properties;
         private bool _isTableMode;
         private int _tableID;
 
@@ -19,7 +19,7 @@ namespace evrilix.ListLabel.Export.Word
         private int _parentLinkTextBox;
         private int _linkTextBoxSequence;
 
-        public evrilix.ListLabel.Export.Word.Properties.WordTextAreaPropeties Properties
+        public evrilix.ListLabel.Export.Word.Properties.WordTextAreaProperties Properties
         {
             get
             {
@@ -89,7 +89,7 @@ namespace evrilix.ListLabel.Export.Word
 
         public WordTextArea()
         {
-            _properties = new evrilix.ListLabel.Export.Word.Properties.WordTextAreaPropeties();
+            _properties = new evrilix.ListLabel.Export.Word.Properties.WordTextAreaProperties();
             _isTableMode = false;
             _linkedTextBox = false;
         }

@@ -7,7 +7,7 @@ using DocumentFormat.OpenXml.Drawing;
 
 namespace evrilix.ListLabel.Export.Word.Properties
 {
-    public sealed class WordTextAreaPropeties : WordRectProperties
+    public sealed class WordTextAreaProperties : WordRectProperties
     {
         private AltChunk _altChunk;
         /// <summary>
@@ -50,7 +50,7 @@ namespace evrilix.ListLabel.Export.Word.Properties
         /// <summary>
         /// Generates an new Textbox properties object
         /// </summary>
-        public WordTextAreaPropeties()
+        public WordTextAreaProperties()
         {
             this.LinkMode = false;
             this.FloatingTableMode = true; // Use floating tables with altchunk by default
