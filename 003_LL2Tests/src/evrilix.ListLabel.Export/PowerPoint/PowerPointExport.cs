@@ -414,7 +414,7 @@ namespace evrilix.ListLabel.Export.PowerPoint
                     line.Properties.Position.HorizontalFlip = horizontalFlip;
 
                     line.Properties.PropertyFill.FillColor = new HexColor(color);
-                    line.Properties.LineWeigth = lineProperties.lineWeight;
+                    line.Properties.LineWeight = lineProperties.lineWeight;
                     line.Properties.LineType = lineProperties.lineType;
 
                     _configs[job].Presentation.InsertLine(line);

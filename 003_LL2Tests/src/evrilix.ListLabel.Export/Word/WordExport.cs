@@ -998,8 +998,8 @@ namespace evrilix.ListLabel.Export.Word
                         _configs[job].ExportTraceListener.WriteLine("Row height exact (mm): " + (h / 1000).ToString());
                         _configs[job].ExportTraceListener.WriteLine("Row height rounded (mm): " + row.RowHeight.ToString());
 
-                        _configs[job].MarginSubstracted = false;
-                        _configs[job].BorderSubstracted = false;
+                        _configs[job].MarginSubtracted = false;
+                        _configs[job].BorderSubtracted = false;
                         _configs[job].ExportTraceListener.WriteLine("<<< Row");
                     }
                 }
@@ -1116,7 +1116,7 @@ namespace evrilix.ListLabel.Export.Word
                         _configs[job].LastTableCell.CellMargin.MarginRight = props1.marginRight;
 
                         // fix for 38925
-                        if (!_configs[job].MarginSubstracted &&
+                        if (!_configs[job].MarginSubtracted &&
                             ((_configs[job].LastTableCell.CellMargin.MarginTop > 0.0F) || (_configs[job].LastTableCell.CellMargin.MarginBottom > 0.0F) ||
                              (_configs[job].LastTableCell.CellMargin.MarginLeft > 0.0F) || (_configs[job].LastTableCell.CellMargin.MarginRight > 0.0F)))
                         {
@@ -1125,7 +1125,7 @@ namespace evrilix.ListLabel.Export.Word
 
                             // run the setter method again to calcluate the UInt value
                             table.Rows[(int)(table.CurrentRow - 1)].RowHeight = table.Rows[(int)(table.CurrentRow - 1)].RowHeight;
-                            _configs[job].MarginSubstracted = true;
+                            _configs[job].MarginSubtracted = true;
                         }
                         else
                         {
@@ -1134,7 +1134,7 @@ namespace evrilix.ListLabel.Export.Word
                         }
 
                         // fix the height of the row when borders must be applied.
-                        if (!_configs[job].BorderSubstracted && (_configs[job].LastTableCell.CellBorders.AnyYBorderSet()))
+                        if (!_configs[job].BorderSubtracted && (_configs[job].LastTableCell.CellBorders.AnyYBorderSet()))
                         {
 							_configs[job].ExportTraceListener.WriteLine("BorderTop: " + _configs[job].LastTableCell.CellBorders.BorderTop.Size.ToString());
 							_configs[job].ExportTraceListener.WriteLine("BorderBottom: " + _configs[job].LastTableCell.CellBorders.BorderBottom.Size.ToString());
@@ -1150,7 +1150,7 @@ namespace evrilix.ListLabel.Export.Word
 
 							_configs[job].ExportTraceListener.WriteLine("After: " + table.Rows[(int)(table.CurrentRow - 1)].RowHeight.ToString());
 
-                            _configs[job].BorderSubstracted = true;
+                            _configs[job].BorderSubtracted = true;
                         }
 
 

@@ -28,8 +28,8 @@ namespace evrilix.ListLabel.Export.Word
         public Dictionary<long, Dictionary<WordTableCell, KeyValuePair<double, double>>> Cells = new Dictionary<long, Dictionary<WordTableCell, KeyValuePair<double, double>>>();
         public List<double> CellCoordinates = new List<double>();
         public List<KeyValuePair<string, double>> linePropertiesDictionary = new List<KeyValuePair<string, double>>();
-        public bool MarginSubstracted;
-        public bool BorderSubstracted;
+        public bool MarginSubtracted;
+        public bool BorderSubtracted;
 
         public WordExportConfig(bool debug)
         {

@@ -7,7 +7,7 @@ namespace evrilix.ListLabel.Export.PowerPoint.Properties
 {
     public class PowerPointPropertiesLine : PowerPointPropertiesBase
     {
-        public double LineWeigth
+        public double LineWeight
         {
             get;
             set;
@@ -33,7 +33,7 @@ namespace evrilix.ListLabel.Export.PowerPoint.Properties
             ShapeType.Append(new AdjustValueList());
             shapeProperties.Append(new OpenXmlElement[] { ShapeType});
 
-            DocumentFormat.OpenXml.Drawing.Outline outline = new DocumentFormat.OpenXml.Drawing.Outline() { Width = Convert.ToInt32(LineWeigth) };
+            DocumentFormat.OpenXml.Drawing.Outline outline = new DocumentFormat.OpenXml.Drawing.Outline() { Width = Convert.ToInt32(LineWeight) };
             outline.Append(new OpenXmlElement[] { PropertyFill.CreateFill(FillTypeValues.Solid) });
 
             shapeProperties.Append(new OpenXmlElement[] { outline });

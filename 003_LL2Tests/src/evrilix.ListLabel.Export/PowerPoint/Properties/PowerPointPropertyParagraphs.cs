@@ -72,7 +72,7 @@ public class PowerPointPropertyParagraphs
             // Iteriere über jeden PowerPointTextParagraph und serialisiere ihn
             foreach (var paragraph in paragraphList)
             {
-                var p = paragraph.Serializable();
+                var p = paragraph.Serialize();
 
                 // Append the cloned endParagraphRunProperties to each paragraph
                 p.Append(endParagraphRunProperties.CloneNode(true));
@@ -104,7 +104,7 @@ public class PowerPointPropertyParagraphs
             // Iteriere über jeden PowerPointTextParagraph und serialisiere ihn
             foreach (var paragraph in paragraphList)
             {
-                var p = paragraph.Serializable();
+                var p = paragraph.Serialize();
 
                 // Append the cloned endParagraphRunProperties to each paragraph
                 p.Append(endParagraphRunProperties.CloneNode(true));

@@ -14,7 +14,7 @@ public class PowerPointTextParagraph
     {
         this.PropertyFont = new PowerPointPropertyFont();
     }
-    public Paragraph Serializable()
+    public Paragraph Serialize()
     {
         var paragraph = new DocumentFormat.OpenXml.Drawing.Paragraph();
 
