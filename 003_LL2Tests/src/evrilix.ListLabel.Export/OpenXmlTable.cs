@@ -75,20 +75,20 @@ namespace evrilix.ListLabel.Export
 			int gridCount = gridList.Count;
 			for (int i = 0; i < gridCount; i++)
 			{
-				double dtemp = gridListIterator.Current;
+				double previousValue = gridListIterator.Current;
 
 				if (!gridListIterator.MoveNext())
 					break;
 
-				double difference = gridListIterator.Current - dtemp;
+				double difference = gridListIterator.Current - previousValue;
 				if (difference <= 0)
 					difference = 100;
 
-				if (gridListIterator.Current > dtemp)
+				if (gridListIterator.Current > previousValue)
 				{
-					var gc = new DocumentFormat.OpenXml.Wordprocessing.GridColumn() { Width = Convert.ToInt64(difference).ToString() };
+					var gridColumn = new DocumentFormat.OpenXml.Wordprocessing.GridColumn() { Width = Convert.ToInt64(difference).ToString() };
 
-					_tableGrid.Append(gc);
+					_tableGrid.Append(gridColumn);
 				}
 			}
 		}

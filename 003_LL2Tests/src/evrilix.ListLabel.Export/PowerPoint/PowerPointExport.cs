@@ -1092,8 +1092,8 @@ namespace evrilix.ListLabel.Export.PowerPoint
 
                     image.Properties.FileName = imageProperties.fileName;
 
-                    var imagePart = _configs[job].Presentation.GetSlidePart();
-                    _configs[job].LastTableCell.AddImageToCell(image.TableSerialize(imagePart));
+                    var slidePart = _configs[job].Presentation.GetSlidePart();
+                    _configs[job].LastTableCell.AddImageToCell(image.TableSerialize(slidePart));
 
                     _configs[job].ExportTraceListener
                                       .WriteLine("<<< PPAddImageToCell");

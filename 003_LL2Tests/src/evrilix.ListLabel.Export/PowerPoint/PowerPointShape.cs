@@ -11,7 +11,7 @@ namespace evrilix.ListLabel.Export.PowerPoint
     /// </summary>
     public class PowerPointShape : IPowerPointObject
     {
-        private PowerPointShapeProperties _propertiesRect;
+        private PowerPointShapeProperties _properties;
         private Boolean _isTextArea;
 
         /// <summary>
@@ -19,7 +19,7 @@ namespace evrilix.ListLabel.Export.PowerPoint
         /// </summary>
         public PowerPointShapeProperties Properties
         {
-            get { return _propertiesRect; }
+            get { return _properties; }
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace evrilix.ListLabel.Export.PowerPoint
         /// <param name="isTextArea">if set to <c>true</c> the shape is a textarea.</param>
         public PowerPointShape(Boolean isTextArea)
         {
-            _propertiesRect = new PowerPointShapeProperties();
+            _properties = new PowerPointShapeProperties();
             _isTextArea = isTextArea;
         }
 
@@ -62,8 +62,8 @@ namespace evrilix.ListLabel.Export.PowerPoint
             nonVisualShapeProperties.Append(nonVisualShapeDrawingProperties);
             nonVisualShapeProperties.Append(applicationNonVisualDrawingProperties);
             shape.Append(nonVisualShapeProperties);
-            shape.Append(_propertiesRect.SerializeShapeProperties());
-            shape.Append(_propertiesRect.Paragraphs.Serialize());
+            shape.Append(_properties.SerializeShapeProperties());
+            shape.Append(_properties.Paragraphs.Serialize());
             return shape;
         }
     }

@@ -106,10 +106,10 @@ namespace evrilix.ListLabel.Export.Word
         /// </summary>
         public WordTableRow AddRow()
         {
-            WordTableRow x = new WordTableRow();
-            this._rows.Add(x);
+            WordTableRow row = new WordTableRow();
+            this._rows.Add(row);
             _rowCount = System.Threading.Interlocked.Increment(ref this._rowCount);
-            return x;
+            return row;
         }
 
         /// <summary>

@@ -46,9 +46,9 @@ namespace evrilix.ListLabel.Export.Word
         /// </summary>
         public WordTableCell AddCell()
         {
-            WordTableCell x = new WordTableCell(this);
-            this._cells.Add(x);
-            return x;
+            WordTableCell cell = new WordTableCell(this);
+            this._cells.Add(cell);
+            return cell;
         }
 
         /// <summary>

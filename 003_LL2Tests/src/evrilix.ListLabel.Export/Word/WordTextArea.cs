@@ -123,9 +123,9 @@ namespace evrilix.ListLabel.Export.Word
                     result.Append(Properties.SerializeParagraphContents());
                 else
                 {
-                    var _xx = Properties.SerializeAlternateChunk();
-                    _xx.Item2.Append(Properties.AltChunk);
-                    result.Append(_xx.Item1);
+                    var textBox = Properties.SerializeAlternateChunk();
+                    textBox.Item2.Append(Properties.AltChunk);
+                    result.Append(textBox.Item1);
                 }
             }
             else
@@ -162,10 +162,10 @@ namespace evrilix.ListLabel.Export.Word
             wordprocessingShape1.Append(nonVisualDrawingShapeProperties);
             wordprocessingShape1.Append(this.Properties.Serialize());
 
-            var _xx = this.Properties.SerializeTableTextBoxObject(this._tableID);
-            wordprocessingShape1.Append(_xx.Item1);
+            var textBox = this.Properties.SerializeTableTextBoxObject(this._tableID);
+            wordprocessingShape1.Append(textBox.Item1);
             wordprocessingShape1.Append(textBodyProperties1);
-            result = new Tuple<DW.WordprocessingShape, TextBoxContent>(wordprocessingShape1, _xx.Item2);
+            result = new Tuple<DW.WordprocessingShape, TextBoxContent>(wordprocessingShape1, textBox.Item2);
             return result;
         }
     }
