@@ -28,7 +28,7 @@ namespace evrilix.ListLabel.Export.PowerPoint
             {
                 if (_configs.ContainsKey(job))
                 {
-                    if (!_configs[job]._debug)
+                    if (!_configs[job].Debug)
                         return;
 
                     _configs[job].ExportTraceListener.WriteLine(string.Format(".NET: caught {0} ({1}).", ex.GetType().ToString(), ex.Message));

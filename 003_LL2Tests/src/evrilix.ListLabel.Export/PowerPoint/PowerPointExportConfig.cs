@@ -7,7 +7,7 @@ namespace evrilix.ListLabel.Export.PowerPoint
     /// </summary>
     public sealed class PowerPointExportConfig
     {
-        public bool _debug;
+        public bool Debug;
         public ExportTraceListener ExportTraceListener;
         public ILlProgressManager ProgressManager;
         public int ProgressManagerId;
@@ -23,7 +23,7 @@ namespace evrilix.ListLabel.Export.PowerPoint
 
         public PowerPointExportConfig(bool debug)
         {
-            _debug = debug;
+            Debug = debug;
             ExportTraceListener = new ExportTraceListener(debug);
         }
     }

@@ -58,7 +58,7 @@ namespace evrilix.ListLabel.Export.Word
             {
                 if (_configs.ContainsKey(job))
                 {
-                    if (_configs[job]._debug)
+                    if (_configs[job].Debug)
                     {
                         _configs[job].ExportTraceListener.WriteLine(String.Format(".NET: caught {0} ({1}).", ex.GetType().ToString(), ex.Message));
                         if (ex.InnerException != null)
@@ -1268,7 +1268,7 @@ namespace evrilix.ListLabel.Export.Word
 						_configs[job].ExportTraceListener.WriteLine(">>> AddLinePropertiesToCell");
                         _configs[job].ExportTraceListener.WriteLine(">>> text: " + text.ToString() + "Scaling Factor: " + scalingFactor.ToString());
 
-                        _configs[job].linePropertiesDictionary.Add(new KeyValuePair<string, double>(text, scalingFactor));
+                        _configs[job].CellLineProperties.Add(new KeyValuePair<string, double>(text, scalingFactor));
 						_configs[job].ExportTraceListener.WriteLine("<<< AddLinePropertiesToCell");
                     }
                 }
@@ -1312,7 +1312,7 @@ namespace evrilix.ListLabel.Export.Word
                         _configs[job].ExportTraceListener.WriteLine("LineSpacing: " + paragraphs.LineSpacingInPoints.ToString());
 
 
-                        foreach (KeyValuePair<string, double> item in _configs[job].linePropertiesDictionary)
+                        foreach (KeyValuePair<string, double> item in _configs[job].CellLineProperties)
                         {
                             WordTextParagraph paragraphProperty = new WordTextParagraph();
                             paragraphProperty.Content = item.Key;
@@ -1364,7 +1364,7 @@ namespace evrilix.ListLabel.Export.Word
                         {
                             _configs[job].LastTableCell.AddObjectToCell(item);
                         }
-                        _configs[job].linePropertiesDictionary.Clear();
+                        _configs[job].CellLineProperties.Clear();
                     }
                 }
                 catch (Exception ex)

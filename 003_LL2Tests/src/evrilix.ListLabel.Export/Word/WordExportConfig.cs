@@ -8,7 +8,7 @@ namespace evrilix.ListLabel.Export.Word
     /// </summary>
     public sealed class WordExportConfig : IDisposable
     {
-        public bool _debug;
+        public bool Debug;
         public ExportTraceListener ExportTraceListener;
         public ILlProgressManager ProgressManager;
         public int ProgressManagerId;
@@ -27,13 +27,13 @@ namespace evrilix.ListLabel.Export.Word
         public WordTableCell LastTableCell;
         public Dictionary<long, Dictionary<WordTableCell, KeyValuePair<double, double>>> Cells = new Dictionary<long, Dictionary<WordTableCell, KeyValuePair<double, double>>>();
         public List<double> CellCoordinates = new List<double>();
-        public List<KeyValuePair<string, double>> linePropertiesDictionary = new List<KeyValuePair<string, double>>();
+        public List<KeyValuePair<string, double>> CellLineProperties = new List<KeyValuePair<string, double>>();
         public bool MarginSubtracted;
         public bool BorderSubtracted;
 
         public WordExportConfig(bool debug)
         {
-            _debug = debug;
+            Debug = debug;
             ExportTraceListener = new ExportTraceListener(debug);
         }
 
