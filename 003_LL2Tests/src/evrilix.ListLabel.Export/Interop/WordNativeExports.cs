@@ -183,8 +183,7 @@ public static class WordNativeExports
     {
         try
         {
-            var result = WordExport.AddTextArea(job, props);
-            return result;
+            return WordExport.AddTextArea(job, props);
         }
         catch (Exception)
         {
@@ -240,8 +239,7 @@ public static class WordNativeExports
         try
         {
             string reportContainerId = Marshal.PtrToStringUni(reportContainerIdPtr);
-            var result = WordExport.AddTable(job, linkMode, floatingTableMode, reportContainerId, props, nOtherTableToSave);
-            return result;
+            return WordExport.AddTable(job, linkMode, floatingTableMode, reportContainerId, props, nOtherTableToSave);
         }
         catch
         {
@@ -254,8 +252,7 @@ public static class WordNativeExports
     {
         try
         {
-            var result = WordExport.AddRow(job, tableId, useExactHeight != 0, props);
-            return result;
+            return WordExport.AddRow(job, tableId, useExactHeight != 0, props);
         }
         catch (Exception)
         {
@@ -268,8 +265,7 @@ public static class WordNativeExports
     {
         try
         {
-            var result = WordExport.AddCell(job, tableId, props);
-            return result;
+            return WordExport.AddCell(job, tableId, props);
         }
         catch (Exception)
         {
@@ -293,8 +289,7 @@ public static class WordNativeExports
         try
         {
             string text = Marshal.PtrToStringUni(textPtr);
-            var result = WordExport.AddLineProperty(job, text, scalingFactor);
-            return result;
+            return WordExport.AddLineProperty(job, text, scalingFactor);
         }
         catch (Exception)
         {
@@ -307,8 +302,7 @@ public static class WordNativeExports
     {
         try
         {
-            var result = WordExport.WriteLineProperties(job, props);
-            return result;
+            return WordExport.WriteLineProperties(job, props);
         }
         catch (Exception)
         {
@@ -321,8 +315,7 @@ public static class WordNativeExports
     {
         try
         {
-            var result = WordExport.AddTextToCell(job, props);
-            return result;
+            return WordExport.AddTextToCell(job, props);
         }
         catch (Exception)
         {
@@ -334,8 +327,7 @@ public static class WordNativeExports
     {
         try
         {
-            var result = WordExport.AddDummyToCell(job);
-            return result;
+            return WordExport.AddDummyToCell(job);
         }
         catch (Exception)
         {
@@ -348,8 +340,7 @@ public static class WordNativeExports
     {
         try
         {
-            var result = WordExport.AddImageToCell(job, props);
-            return result;
+            return WordExport.AddImageToCell(job, props);
         }
         catch (Exception)
         {
@@ -375,8 +366,7 @@ public static class WordNativeExports
         try
         {
             string fileName = Marshal.PtrToStringUni(fileNamePtr);
-            var result = WordExport.AddRtfText(job, fileName, props);
-            return result;
+            return WordExport.AddRtfText(job, fileName, props);
         }
         catch (Exception)
         {
@@ -389,8 +379,7 @@ public static class WordNativeExports
         try
         {
             string fileName = Marshal.PtrToStringUni(fileNamePtr);
-            var result = WordExport.AddRtfText(job, fileName);
-            return result;
+            return WordExport.AddRtfText(job, fileName);
         }
         catch (Exception)
         {

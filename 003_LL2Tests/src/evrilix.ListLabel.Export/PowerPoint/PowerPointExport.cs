@@ -191,7 +191,7 @@ namespace evrilix.ListLabel.Export.PowerPoint
                     result = true;
 
                     if (_configs[job].ProgressManager != null)
-                        _configs[job].ProgressManager.SetProgress(_configs[job].ProgressManagerId, Convert.ToInt32(100), null);
+                        _configs[job].ProgressManager.SetProgress(_configs[job].ProgressManagerId, 100, null);
 
                     _configs[job].ExportTraceListener
                                       .WriteLine("<< SavePresentation");

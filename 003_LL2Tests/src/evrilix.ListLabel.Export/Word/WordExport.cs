@@ -303,7 +303,7 @@ namespace evrilix.ListLabel.Export.Word
 
                         if (_configs[job].ProgressManager != null)
                         {
-                            _configs[job].ProgressManager.SetProgress(_configs[job].ProgressManagerId, Convert.ToInt32(100), null);
+                            _configs[job].ProgressManager.SetProgress(_configs[job].ProgressManagerId, 100, null);
                         }
 
                         ret = true;
@@ -980,7 +980,7 @@ namespace evrilix.ListLabel.Export.Word
 						_configs[job].ExportTraceListener.WriteLine(">>> Row");
 
                         RectProperties props1 = Marshal.PtrToStructure<RectProperties>(props);
-                        var row = (WordTableRow)_configs[job].Tables[tableId].AddRow();
+                        var row = _configs[job].Tables[tableId].AddRow();
                         row.HeightRuleValues = (useExactHeight == true ? HeightRuleValues.Exact : HeightRuleValues.AtLeast);
 
                         double h;
