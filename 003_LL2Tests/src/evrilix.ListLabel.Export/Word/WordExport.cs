@@ -417,22 +417,22 @@ namespace evrilix.ListLabel.Export.Word
 
                         WordRect rect = new WordRect();
 
-                        RectProperties props1 = Marshal.PtrToStructure<RectProperties>(props);
-                        _configs[job].ExportTraceListener.WriteLine("PageNumber: " + props1.pageNo.ToString());
-                        CheckPageNumber(job, props1.pageNo);
-                        rect.Properties.FillType = props1.fillPattern;
-                        _configs[job].ExportTraceListener.WriteLine(">>> FillType " + props1.fillPattern.ToString());
-                        switch (props1.fillPattern)
+                        RectProperties rectProperties = Marshal.PtrToStructure<RectProperties>(props);
+                        _configs[job].ExportTraceListener.WriteLine("PageNumber: " + rectProperties.pageNo.ToString());
+                        CheckPageNumber(job, rectProperties.pageNo);
+                        rect.Properties.FillType = rectProperties.fillPattern;
+                        _configs[job].ExportTraceListener.WriteLine(">>> FillType " + rectProperties.fillPattern.ToString());
+                        switch (rectProperties.fillPattern)
                         {
                             case 1: //solid
                                 rect.Properties.PropertyFill.FillType = FillTypeValues.Solid;
-                                rect.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)props1.backgroundFillPatternColor));
+                                rect.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)rectProperties.backgroundFillPatternColor));
                                 break;
                             case 2: // Vertical pattern
                             case 3: // Horizontal pattern
                                 rect.Properties.PropertyFill.FillType = FillTypeValues.GradientHorizontal;
-                                rect.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)props1.backgroundFillPatternColor));
-                                rect.Properties.PropertyFill.FillColor2 = new HexColor(ColorTranslator.FromWin32((int)props1.foregroundFillPatternColor));
+                                rect.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)rectProperties.backgroundFillPatternColor));
+                                rect.Properties.PropertyFill.FillColor2 = new HexColor(ColorTranslator.FromWin32((int)rectProperties.foregroundFillPatternColor));
                                 break;
                             default:
                                 break;
@@ -440,17 +440,17 @@ namespace evrilix.ListLabel.Export.Word
 
                         // Add border.
 
-                        if (props1.borderWeightLeft != 0)
+                        if (rectProperties.borderWeightLeft != 0)
                         {
-                            rect.Properties.StrokeWeight = (((props1.borderWeightLeft / 10.0F) * 360000F));
-                            rect.Properties.StrokeColor = new HexColor(ColorTranslator.FromWin32((int)props1.borderColorLeft));
+                            rect.Properties.StrokeWeight = (((rectProperties.borderWeightLeft / 10.0F) * 360000F));
+                            rect.Properties.StrokeColor = new HexColor(ColorTranslator.FromWin32((int)rectProperties.borderColorLeft));
                         }
 
                         // Position the rectangle.
-                        double rectLeft = WordConverter.ConvertToEMUS(props1.left);
-                        double rectTop = WordConverter.ConvertToEMUS(props1.top);
-                        double rectWidth = WordConverter.ConvertToEMUS((props1.right - props1.left));
-                        double rectHeight = WordConverter.ConvertToEMUS((props1.bottom - props1.top));
+                        double rectLeft = WordConverter.ConvertToEMUS(rectProperties.left);
+                        double rectTop = WordConverter.ConvertToEMUS(rectProperties.top);
+                        double rectWidth = WordConverter.ConvertToEMUS((rectProperties.right - rectProperties.left));
+                        double rectHeight = WordConverter.ConvertToEMUS((rectProperties.bottom - rectProperties.top));
                         _configs[job].ExportTraceListener.WriteLine(">>> rectLeft " + rectLeft.ToString());
                         _configs[job].ExportTraceListener.WriteLine(">>> rectTop " + rectTop.ToString());
                         rect.Properties.Position.Set(rectLeft, rectTop, rectWidth, rectHeight);
@@ -483,9 +483,9 @@ namespace evrilix.ListLabel.Export.Word
                     {
 						_configs[job].ExportTraceListener.WriteLine(">>> Line");
 
-                        LineProperties props1 = Marshal.PtrToStructure<LineProperties>(props);
-                        CheckPageNumber(job, props1.pageNo);
-                        var col = ColorTranslator.FromWin32((int)props1.lineColor);
+                        LineProperties lineProperties = Marshal.PtrToStructure<LineProperties>(props);
+                        CheckPageNumber(job, lineProperties.pageNo);
+                        var col = ColorTranslator.FromWin32((int)lineProperties.lineColor);
                         WordLine line = new WordLine();
 
                         double height = 0.0;
@@ -493,31 +493,31 @@ namespace evrilix.ListLabel.Export.Word
                         double left = 0.0;
                         bool flipVertical = false;
 
-                        if (props1.bottom - props1.top < 0)
+                        if (lineProperties.bottom - lineProperties.top < 0)
                         {
-                            height = ((props1.bottom - props1.top) * -1);
-                            top = props1.bottom;
-                            left = props1.left;
+                            height = ((lineProperties.bottom - lineProperties.top) * -1);
+                            top = lineProperties.bottom;
+                            left = lineProperties.left;
                             flipVertical = true;
                         }
                         else
                         {
-                            height = (props1.bottom - props1.top);
-                            top = props1.top;
-                            left = props1.left;
+                            height = (lineProperties.bottom - lineProperties.top);
+                            top = lineProperties.top;
+                            left = lineProperties.left;
                         }
 
                         line.Properties.Position.Set(
                             WordConverter.ConvertToEMUS(left),
                             WordConverter.ConvertToEMUS(top),
-                            WordConverter.ConvertToEMUS(props1.right - props1.left),
+                            WordConverter.ConvertToEMUS(lineProperties.right - lineProperties.left),
                             WordConverter.ConvertToEMUS(height));
 
 
                         line.Properties.Position.VerticalFlip = flipVertical;
                         line.Properties.StrokeColor.Set(col.R, col.G, col.B);
-                        line.Properties.StrokeWeight = ((props1.lineWeight / 10.0F) * 360000F);
-                        line.Properties.LineType = props1.lineType;
+                        line.Properties.StrokeWeight = ((lineProperties.lineWeight / 10.0F) * 360000F);
+                        line.Properties.LineType = lineProperties.lineType;
                         _configs[job].CurrentWordPage.AppendElement(line.Properties, line.Serialize());
                         ret = true;
 						_configs[job].ExportTraceListener.WriteLine("<<< Line");
@@ -609,35 +609,35 @@ namespace evrilix.ListLabel.Export.Word
                     {
 						_configs[job].ExportTraceListener.WriteLine(">>> TextArea");
 
-                        RectProperties props1 = Marshal.PtrToStructure<RectProperties>(props);
-                        CheckPageNumber(job, props1.pageNo);
+                        RectProperties rectProperties = Marshal.PtrToStructure<RectProperties>(props);
+                        CheckPageNumber(job, rectProperties.pageNo);
 
                         WordTextArea area = new WordTextArea();
 
                         area.Properties.Position.Set(
-                            WordConverter.ConvertToEMUS(props1.left),
-                            WordConverter.ConvertToEMUS(props1.top),
-                            WordConverter.ConvertToEMUS((props1.right - props1.left)),
-                            WordConverter.ConvertToEMUS((props1.bottom - props1.top)));
+                            WordConverter.ConvertToEMUS(rectProperties.left),
+                            WordConverter.ConvertToEMUS(rectProperties.top),
+                            WordConverter.ConvertToEMUS((rectProperties.right - rectProperties.left)),
+                            WordConverter.ConvertToEMUS((rectProperties.bottom - rectProperties.top)));
 
                          _configs[job].ExportTraceListener.WriteLine(area.Properties.Position.ToString());
 
-                        var col = ColorTranslator.FromWin32((int)props1.borderColorLeft);
+                        var col = ColorTranslator.FromWin32((int)rectProperties.borderColorLeft);
                         area.Properties.StrokeColor.Set(col.R, col.G, col.B);
-                        area.Properties.StrokeWeight = ((props1.borderWeightLeft / 10.0F) * 360000F);
+                        area.Properties.StrokeWeight = ((rectProperties.borderWeightLeft / 10.0F) * 360000F);
 
-                        area.Properties.FillType = props1.fillPattern;
-                        switch (props1.fillPattern)
+                        area.Properties.FillType = rectProperties.fillPattern;
+                        switch (rectProperties.fillPattern)
                         {
                             case 1: //solid
                                 area.Properties.PropertyFill.FillType = FillTypeValues.Solid;
-                                area.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)props1.backgroundFillPatternColor));
+                                area.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)rectProperties.backgroundFillPatternColor));
                                 break;
                             case 2: // Vertical pattern
                             case 3: // Horizontal pattern
                                 area.Properties.PropertyFill.FillType = FillTypeValues.GradientHorizontal;
-                                area.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)props1.backgroundFillPatternColor));
-                                area.Properties.PropertyFill.FillColor2 = new HexColor(ColorTranslator.FromWin32((int)props1.foregroundFillPatternColor));
+                                area.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)rectProperties.backgroundFillPatternColor));
+                                area.Properties.PropertyFill.FillColor2 = new HexColor(ColorTranslator.FromWin32((int)rectProperties.foregroundFillPatternColor));
                                 break;
                             default:
                                 break;
@@ -670,13 +670,13 @@ namespace evrilix.ListLabel.Export.Word
             {
                 try
                 {
-                    ParagraphProperties props1 = Marshal.PtrToStructure<ParagraphProperties>(props);
+                    ParagraphProperties paragraphProperties = Marshal.PtrToStructure<ParagraphProperties>(props);
 
                     if (_configs.ContainsKey(job) && _configs[job].TextAreas.ContainsKey(textArea))
                     {
 						_configs[job].ExportTraceListener.WriteLine(">>> AddParagraphToTextArea");
 
-                        foreach (var rawContent in props1.content.Split('\n'))
+                        foreach (var rawContent in paragraphProperties.content.Split('\n'))
                         {
                             if (string.IsNullOrEmpty(rawContent) && rawContent != "dummy") continue;
                             // Create paragraph
@@ -689,15 +689,15 @@ namespace evrilix.ListLabel.Export.Word
                             // Special case for empty lines
                             if (rawContent == string.Empty || rawContent == " ")
                             {
-                                FontInformation fInfo = new FontInformation(props1.fontName, (float)props1.fontSize);
-                                double lineSpacingWithFix = props1.fontSize - fInfo.ExternalLeadingPoint;
+                                FontInformation fInfo = new FontInformation(paragraphProperties.fontName, (float)paragraphProperties.fontSize);
+                                double lineSpacingWithFix = paragraphProperties.fontSize - fInfo.ExternalLeadingPoint;
 
-                                _configs[job].ExportTraceListener.WriteLine("FontSize -> " + props1.fontSize.ToString());
+                                _configs[job].ExportTraceListener.WriteLine("FontSize -> " + paragraphProperties.fontSize.ToString());
                                 _configs[job].ExportTraceListener.WriteLine("ExternalLeading -> " + fInfo.ExternalLeadingPoint.ToString());
 
                                 if (lineSpacingWithFix < 0)
                                 {
-                                    paragraphNew.SpacingBetweenLines = props1.fontSize;
+                                    paragraphNew.SpacingBetweenLines = paragraphProperties.fontSize;
                                 }
                                 else
                                 {
@@ -707,18 +707,18 @@ namespace evrilix.ListLabel.Export.Word
                             }
                             else
                             {
-                                paragraphNew.SpacingBetweenLines = props1.lineSpacingInPtFromFontSize;
+                                paragraphNew.SpacingBetweenLines = paragraphProperties.lineSpacingInPtFromFontSize;
                                 paragraphNew.LineSpacingRuleExact = true;
                             }
 
-						    paragraphNew.PropertyFont.FontBold = props1.fontBold;
-                            paragraphNew.PropertyFont.FontColor = new HexColor(ColorTranslator.FromWin32((int)props1.fontColor));
-                            paragraphNew.PropertyFont.FontItalic = props1.fontItalic;
-                            paragraphNew.PropertyFont.FontName = props1.fontName;
-                            paragraphNew.PropertyFont.FontSize = props1.fontSize;
-                            paragraphNew.PropertyFont.FontStrikeout = props1.fontStrikeout;
-                            paragraphNew.PropertyFont.FontUnderline = props1.fontUnderline;
-                            paragraphNew.TextAlignment = props1.horizontalAlignment;
+						    paragraphNew.PropertyFont.FontBold = paragraphProperties.fontBold;
+                            paragraphNew.PropertyFont.FontColor = new HexColor(ColorTranslator.FromWin32((int)paragraphProperties.fontColor));
+                            paragraphNew.PropertyFont.FontItalic = paragraphProperties.fontItalic;
+                            paragraphNew.PropertyFont.FontName = paragraphProperties.fontName;
+                            paragraphNew.PropertyFont.FontSize = paragraphProperties.fontSize;
+                            paragraphNew.PropertyFont.FontStrikeout = paragraphProperties.fontStrikeout;
+                            paragraphNew.PropertyFont.FontUnderline = paragraphProperties.fontUnderline;
+                            paragraphNew.TextAlignment = paragraphProperties.horizontalAlignment;
 
                             _configs[job].TextAreas[textArea].Properties.Paragraphs.AddParagraph(paragraphNew);
                         }
@@ -783,27 +783,27 @@ namespace evrilix.ListLabel.Export.Word
                     {
 						_configs[job].ExportTraceListener.WriteLine(">>> Image");
 
-                        ImageProperties props1 = Marshal.PtrToStructure<ImageProperties>(props);
-                        CheckPageNumber(job, props1.pageNo);
+                        ImageProperties imageProperties = Marshal.PtrToStructure<ImageProperties>(props);
+                        CheckPageNumber(job, imageProperties.pageNo);
 
                         WordImage image = new WordImage();
 
                         image.Properties.Position.Set(
-                            WordConverter.ConvertToEMUS(props1.left),
-                            WordConverter.ConvertToEMUS(props1.top),
-                            WordConverter.ConvertToEMUS((props1.right - props1.left)),
-                            WordConverter.ConvertToEMUS((props1.bottom - props1.top)));
+                            WordConverter.ConvertToEMUS(imageProperties.left),
+                            WordConverter.ConvertToEMUS(imageProperties.top),
+                            WordConverter.ConvertToEMUS((imageProperties.right - imageProperties.left)),
+                            WordConverter.ConvertToEMUS((imageProperties.bottom - imageProperties.top)));
 
                         _configs[job].ExportTraceListener.WriteLine(image.Properties.Position.ToString());
 
-                        if (props1.borderWeight != 0)
+                        if (imageProperties.borderWeight != 0)
                         {
-                            image.Properties.StrokeWeight = ((props1.borderWeight / 10.0F) * 360000F);
-                            image.Properties.StrokeColor = new HexColor(ColorTranslator.FromWin32((int)props1.borderColor));
+                            image.Properties.StrokeWeight = ((imageProperties.borderWeight / 10.0F) * 360000F);
+                            image.Properties.StrokeColor = new HexColor(ColorTranslator.FromWin32((int)imageProperties.borderColor));
                         }
 
-                        image.PageNumber = props1.pageNo;
-                        image.Properties.FileName = props1.fileName;
+                        image.PageNumber = imageProperties.pageNo;
+                        image.Properties.FileName = imageProperties.fileName;
                         image.Properties.MainDocumentPart = _configs[job].Document.GetDocumentPart();
 
                         _configs[job].CurrentWordPage.AppendPicture(image.Properties, image.Serialize());
@@ -835,15 +835,15 @@ namespace evrilix.ListLabel.Export.Word
                     if (_configs.ContainsKey(job))
                     {
                         _configs[job].ExportTraceListener.WriteLine(">>> AddTable");
-                        RectProperties props1 = Marshal.PtrToStructure<RectProperties>(props);
-                        CheckPageNumber(job, props1.pageNo);
+                        RectProperties rectProperties = Marshal.PtrToStructure<RectProperties>(props);
+                        CheckPageNumber(job, rectProperties.pageNo);
 
                         WordTextArea textArea = new WordTextArea();
                         textArea.IsTableMode = true;
 
                         // Our values are in 1/1000 mm, as ConvertToEMUS takes them
-                        double w = (props1.right - props1.left);
-                        double h = (props1.bottom - props1.top);
+                        double w = (rectProperties.right - rectProperties.left);
+                        double h = (rectProperties.bottom - rectProperties.top);
 
                         // Resizing problems: WORD -> LL calculates our w value wrong,
                         // hence we add 1% of this value
@@ -853,29 +853,29 @@ namespace evrilix.ListLabel.Export.Word
 
                         // Position the rectangle.
                         textArea.Properties.Position.Set(
-                            WordConverter.ConvertToEMUS(props1.left),
-                            WordConverter.ConvertToEMUS(props1.top),
+                            WordConverter.ConvertToEMUS(rectProperties.left),
+                            WordConverter.ConvertToEMUS(rectProperties.top),
                             WordConverter.ConvertToEMUS(w),
                             WordConverter.ConvertToEMUS(h));
 
                         _configs[job].ExportTraceListener.WriteLine(textArea.Properties.Position.ToString());
 
-                        var col = ColorTranslator.FromWin32((int)props1.borderColorLeft);
+                        var col = ColorTranslator.FromWin32((int)rectProperties.borderColorLeft);
                         textArea.Properties.StrokeColor.Set(col.R, col.G, col.B);
-                        textArea.Properties.StrokeWeight = props1.borderWeightLeft;
+                        textArea.Properties.StrokeWeight = rectProperties.borderWeightLeft;
 
-                        textArea.Properties.FillType = props1.fillPattern;
-                        switch (props1.fillPattern)
+                        textArea.Properties.FillType = rectProperties.fillPattern;
+                        switch (rectProperties.fillPattern)
                         {
                             case 1: //solid
                                 textArea.Properties.PropertyFill.FillType = FillTypeValues.Solid;
-                                textArea.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)props1.backgroundFillPatternColor));
+                                textArea.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)rectProperties.backgroundFillPatternColor));
                                 break;
                             case 2: // Vertical pattern
                             case 3: // Horizontal pattern
                                 textArea.Properties.PropertyFill.FillType = FillTypeValues.GradientHorizontal;
-                                textArea.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)props1.backgroundFillPatternColor));
-                                textArea.Properties.PropertyFill.FillColor2 = new HexColor(ColorTranslator.FromWin32((int)props1.foregroundFillPatternColor));
+                                textArea.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)rectProperties.backgroundFillPatternColor));
+                                textArea.Properties.PropertyFill.FillColor2 = new HexColor(ColorTranslator.FromWin32((int)rectProperties.foregroundFillPatternColor));
                                 break;
                             default:
                                 break;
@@ -979,7 +979,7 @@ namespace evrilix.ListLabel.Export.Word
                     {
 						_configs[job].ExportTraceListener.WriteLine(">>> Row");
 
-                        RectProperties props1 = Marshal.PtrToStructure<RectProperties>(props);
+                        RectProperties rectProperties = Marshal.PtrToStructure<RectProperties>(props);
                         var row = _configs[job].Tables[tableId].AddRow();
                         row.HeightRuleValues = (useExactHeight == true ? HeightRuleValues.Exact : HeightRuleValues.AtLeast);
 
@@ -987,11 +987,11 @@ namespace evrilix.ListLabel.Export.Word
 
                         if (useExactHeight)
                         {
-                            h = (props1.bottom - props1.top);
+                            h = (rectProperties.bottom - rectProperties.top);
                         }
                         else
                         {
-                            h = ((props1.bottom / 100.0F) * _configs[job].ScalingPercentageHeight) - ((props1.top / 100.0F) * _configs[job].ScalingPercentageHeight);
+                            h = ((rectProperties.bottom / 100.0F) * _configs[job].ScalingPercentageHeight) - ((rectProperties.top / 100.0F) * _configs[job].ScalingPercentageHeight);
                         }
                         row.RowHeight = (h / 1000);
 
@@ -1038,39 +1038,39 @@ namespace evrilix.ListLabel.Export.Word
 						_configs[job].ExportTraceListener.WriteLine(">>> Cell");
 						_configs[job].ExportTraceListener.WriteLine(">>> TableID: " + tableId.ToString());
 
-                        RectProperties props1 = Marshal.PtrToStructure<RectProperties>(props);
+                        RectProperties rectProperties = Marshal.PtrToStructure<RectProperties>(props);
 
-                        _configs[job].ExportTraceListener.WriteLine("Left: " + props1.left.ToString());
-                        _configs[job].ExportTraceListener.WriteLine("Right: " + props1.right.ToString());
+                        _configs[job].ExportTraceListener.WriteLine("Left: " + rectProperties.left.ToString());
+                        _configs[job].ExportTraceListener.WriteLine("Right: " + rectProperties.right.ToString());
 
                         WordTable table = _configs[job].Tables[tableId];
                         _configs[job].LastTableCell = table.Rows[(int)(table.CurrentRow - 1)].AddCell();
 
-                        double w = ((props1.right / 100.0F) * _configs[job].ScalingPercentageWidth) - ((props1.left / 100.0F) * _configs[job].ScalingPercentageWidth);
+                        double w = ((rectProperties.right / 100.0F) * _configs[job].ScalingPercentageWidth) - ((rectProperties.left / 100.0F) * _configs[job].ScalingPercentageWidth);
 
                         _configs[job].LastTableCell.CellWidth.CellWidth = (w / 1000);
                         _configs[job].ExportTraceListener.WriteLine("Cell width (mm): " + (w / 1000).ToString());
 
-                        _configs[job].ExportTraceListener.WriteLine("GridSpan: " + props1.gridSpan.ToString());
+                        _configs[job].ExportTraceListener.WriteLine("GridSpan: " + rectProperties.gridSpan.ToString());
 
-                        _configs[job].ExportTraceListener.WriteLine("RowSpan: " + props1.rowSpan.ToString());
+                        _configs[job].ExportTraceListener.WriteLine("RowSpan: " + rectProperties.rowSpan.ToString());
 
                         // Set the cell borders
-                        _configs[job].LastTableCell.CellBorders.BorderBottom.Color = new HexColor(ColorTranslator.FromWin32((int)props1.borderColorBottom));
-                        _configs[job].LastTableCell.CellBorders.BorderBottom.Type = GetBorderValues(props1.borderTypeBottom);
-                        _configs[job].LastTableCell.CellBorders.BorderBottom.Size = (UInt32)props1.borderWeightBottom;
+                        _configs[job].LastTableCell.CellBorders.BorderBottom.Color = new HexColor(ColorTranslator.FromWin32((int)rectProperties.borderColorBottom));
+                        _configs[job].LastTableCell.CellBorders.BorderBottom.Type = GetBorderValues(rectProperties.borderTypeBottom);
+                        _configs[job].LastTableCell.CellBorders.BorderBottom.Size = (UInt32)rectProperties.borderWeightBottom;
 
-                        _configs[job].LastTableCell.CellBorders.BorderLeft.Color = new HexColor(ColorTranslator.FromWin32((int)props1.borderColorLeft));
-                        _configs[job].LastTableCell.CellBorders.BorderLeft.Type = GetBorderValues(props1.borderTypeLeft);
-                        _configs[job].LastTableCell.CellBorders.BorderLeft.Size = (UInt32)props1.borderWeightLeft;
+                        _configs[job].LastTableCell.CellBorders.BorderLeft.Color = new HexColor(ColorTranslator.FromWin32((int)rectProperties.borderColorLeft));
+                        _configs[job].LastTableCell.CellBorders.BorderLeft.Type = GetBorderValues(rectProperties.borderTypeLeft);
+                        _configs[job].LastTableCell.CellBorders.BorderLeft.Size = (UInt32)rectProperties.borderWeightLeft;
 
-                        _configs[job].LastTableCell.CellBorders.BorderRight.Color = new HexColor(ColorTranslator.FromWin32((int)props1.borderColorRight));
-                        _configs[job].LastTableCell.CellBorders.BorderRight.Type = GetBorderValues(props1.borderTypeRight);
-                        _configs[job].LastTableCell.CellBorders.BorderRight.Size = (UInt32)props1.borderWeightRight;
+                        _configs[job].LastTableCell.CellBorders.BorderRight.Color = new HexColor(ColorTranslator.FromWin32((int)rectProperties.borderColorRight));
+                        _configs[job].LastTableCell.CellBorders.BorderRight.Type = GetBorderValues(rectProperties.borderTypeRight);
+                        _configs[job].LastTableCell.CellBorders.BorderRight.Size = (UInt32)rectProperties.borderWeightRight;
 
-                        _configs[job].LastTableCell.CellBorders.BorderTop.Color = new HexColor(ColorTranslator.FromWin32((int)props1.borderColorTop));
-                        _configs[job].LastTableCell.CellBorders.BorderTop.Type = GetBorderValues(props1.borderTypeTop);
-                        _configs[job].LastTableCell.CellBorders.BorderTop.Size = (UInt32)props1.borderWeightTop;
+                        _configs[job].LastTableCell.CellBorders.BorderTop.Color = new HexColor(ColorTranslator.FromWin32((int)rectProperties.borderColorTop));
+                        _configs[job].LastTableCell.CellBorders.BorderTop.Type = GetBorderValues(rectProperties.borderTypeTop);
+                        _configs[job].LastTableCell.CellBorders.BorderTop.Size = (UInt32)rectProperties.borderWeightTop;
 
                         if (_configs[job].LastTableCell.CellBorders.AnyXBorderSet()) // Is there a XBorder?
                         {
@@ -1089,22 +1089,22 @@ namespace evrilix.ListLabel.Export.Word
                         }
 
                         
-                        _configs[job].LastTableCell.CellMargin.MarginLeft = props1.marginLeft;
-                        _configs[job].LastTableCell.CellMargin.MarginRight = props1.marginRight;
+                        _configs[job].LastTableCell.CellMargin.MarginLeft = rectProperties.marginLeft;
+                        _configs[job].LastTableCell.CellMargin.MarginRight = rectProperties.marginRight;
 
-                        if (props1.marginTop == 0.0F)
+                        if (rectProperties.marginTop == 0.0F)
                         {
                             _configs[job].LastTableCell.CellMargin.MarginTop = 0.0F;
                         }
                         else
                         {
-                            _configs[job].LastTableCell.CellMargin.MarginTop = props1.marginTop;
+                            _configs[job].LastTableCell.CellMargin.MarginTop = rectProperties.marginTop;
                         }
 
-                        _configs[job].LastTableCell.CellMargin.MarginBottom = props1.marginBottom;
+                        _configs[job].LastTableCell.CellMargin.MarginBottom = rectProperties.marginBottom;
                         
 
-                        if ((props1.marginLeft > 0.0F) || (props1.marginRight > 0.0F))
+                        if ((rectProperties.marginLeft > 0.0F) || (rectProperties.marginRight > 0.0F))
                         {
                             // margins set inside LL can cause problems with the size
                             // of the word table.
@@ -1112,8 +1112,8 @@ namespace evrilix.ListLabel.Export.Word
                             _configs[job].ExportTraceListener.WriteLine("Margin Left or Right found -> After Cell Width: " + _configs[job].LastTableCell.CellWidth.CellWidth.ToString());
                         }
 
-                        _configs[job].LastTableCell.CellMargin.MarginLeft = props1.marginLeft;
-                        _configs[job].LastTableCell.CellMargin.MarginRight = props1.marginRight;
+                        _configs[job].LastTableCell.CellMargin.MarginLeft = rectProperties.marginLeft;
+                        _configs[job].LastTableCell.CellMargin.MarginRight = rectProperties.marginRight;
 
                         // fix for 38925
                         if (!_configs[job].MarginSubtracted &&
@@ -1155,47 +1155,47 @@ namespace evrilix.ListLabel.Export.Word
 
 
 
-                        if ((props1.fillPattern == 17) && (props1.backgroundFillPatternColor != 0))
+                        if ((rectProperties.fillPattern == 17) && (rectProperties.backgroundFillPatternColor != 0))
                         {
-                            _configs[job].LastTableCell.CellColor.Color = new HexColor(ColorTranslator.FromWin32((int)props1.backgroundFillPatternColor));
+                            _configs[job].LastTableCell.CellColor.Color = new HexColor(ColorTranslator.FromWin32((int)rectProperties.backgroundFillPatternColor));
                         }
 
                         // Grid and rows span
-                        _configs[job].LastTableCell.GridSpan = props1.gridSpan;
-                        _configs[job].ExportTraceListener.WriteLine("rectProperties.rowSpan: " + props1.rowSpan.ToString());
-                        if (props1.rowSpan > 0)
+                        _configs[job].LastTableCell.GridSpan = rectProperties.gridSpan;
+                        _configs[job].ExportTraceListener.WriteLine("rectProperties.rowSpan: " + rectProperties.rowSpan.ToString());
+                        if (rectProperties.rowSpan > 0)
                         {
                             _configs[job].LastTableCell.VerticalMerge = WordTableCell.MergeState.Start;
                         }
-                        else if (props1.verticalMerge)
+                        else if (rectProperties.verticalMerge)
                         {
                             _configs[job].LastTableCell.VerticalMerge = WordTableCell.MergeState.Continue;
                         }
-                        _configs[job].ExportTraceListener.WriteLine("Horizontal Merge: " + props1.horizontalMerge.ToString());
-                        _configs[job].ExportTraceListener.WriteLine("Vertical Merge: " + props1.verticalMerge.ToString());
+                        _configs[job].ExportTraceListener.WriteLine("Horizontal Merge: " + rectProperties.horizontalMerge.ToString());
+                        _configs[job].ExportTraceListener.WriteLine("Vertical Merge: " + rectProperties.verticalMerge.ToString());
 
 
                         // Add the cell to our cell collection
                         if (_configs[job].Cells.ContainsKey(table.CurrentRow))
                         {
-                            _configs[job].Cells[table.CurrentRow].Add(_configs[job].LastTableCell, new KeyValuePair<double, double>(WordConverter.ConvertToWordCoordinates(props1.left), WordConverter.ConvertToWordCoordinates(props1.right)));
+                            _configs[job].Cells[table.CurrentRow].Add(_configs[job].LastTableCell, new KeyValuePair<double, double>(WordConverter.ConvertToWordCoordinates(rectProperties.left), WordConverter.ConvertToWordCoordinates(rectProperties.right)));
                         }
                         else
                         {
                             var cellDictionary = new Dictionary<WordTableCell, KeyValuePair<double, double>>();
 
-                            cellDictionary.Add(_configs[job].LastTableCell, new KeyValuePair<double, double>(WordConverter.ConvertToWordCoordinates(props1.left), WordConverter.ConvertToWordCoordinates(props1.right)));
+                            cellDictionary.Add(_configs[job].LastTableCell, new KeyValuePair<double, double>(WordConverter.ConvertToWordCoordinates(rectProperties.left), WordConverter.ConvertToWordCoordinates(rectProperties.right)));
                             _configs[job].Cells.Add(table.CurrentRow, cellDictionary);
                         }
 
                         // Add left and right coordinates for future calculations
-                        if (!_configs[job].CellCoordinates.Contains(WordConverter.ConvertToWordCoordinates(props1.left)))
+                        if (!_configs[job].CellCoordinates.Contains(WordConverter.ConvertToWordCoordinates(rectProperties.left)))
                         {
-                            _configs[job].CellCoordinates.Add(WordConverter.ConvertToWordCoordinates(props1.left));
+                            _configs[job].CellCoordinates.Add(WordConverter.ConvertToWordCoordinates(rectProperties.left));
                         }
-                        if (!_configs[job].CellCoordinates.Contains(WordConverter.ConvertToWordCoordinates(props1.right)))
+                        if (!_configs[job].CellCoordinates.Contains(WordConverter.ConvertToWordCoordinates(rectProperties.right)))
                         {
-                            _configs[job].CellCoordinates.Add(WordConverter.ConvertToWordCoordinates(props1.right));
+                            _configs[job].CellCoordinates.Add(WordConverter.ConvertToWordCoordinates(rectProperties.right));
                         }
 
 						_configs[job].ExportTraceListener.WriteLine("<<< Cell");
@@ -1293,22 +1293,22 @@ namespace evrilix.ListLabel.Export.Word
                 {
                     if (_configs.ContainsKey(job))
                     {
-                        ParagraphProperties props1 = Marshal.PtrToStructure<ParagraphProperties>(props);
+                        ParagraphProperties paragraphProperties = Marshal.PtrToStructure<ParagraphProperties>(props);
 
                         WordPropertyParagraphs paragraphs = new WordPropertyParagraphs();
 
-                        if (props1.lineSpacingInPt > 0)
+                        if (paragraphProperties.lineSpacingInPt > 0)
                         {
-                            paragraphs.LineSpacingInPoints = props1.lineSpacingInPtFromFontSize + props1.lineSpacingInPt;
+                            paragraphs.LineSpacingInPoints = paragraphProperties.lineSpacingInPtFromFontSize + paragraphProperties.lineSpacingInPt;
                         }
                         else
                         {
-                            paragraphs.LineSpacingInPoints = props1.lineSpacingInPtFromFontSize;
+                            paragraphs.LineSpacingInPoints = paragraphProperties.lineSpacingInPtFromFontSize;
                         }
 
-                        paragraphs.UseAutoModeForLineSpacing = props1.autoModeForLineSpacing;
+                        paragraphs.UseAutoModeForLineSpacing = paragraphProperties.autoModeForLineSpacing;
 
-                        _configs[job].ExportTraceListener.WriteLine("Content: " + props1.content);
+                        _configs[job].ExportTraceListener.WriteLine("Content: " + paragraphProperties.content);
                         _configs[job].ExportTraceListener.WriteLine("LineSpacing: " + paragraphs.LineSpacingInPoints.ToString());
 
 
@@ -1316,14 +1316,14 @@ namespace evrilix.ListLabel.Export.Word
                         {
                             WordTextParagraph paragraphProperty = new WordTextParagraph();
                             paragraphProperty.Content = item.Key;
-                            paragraphProperty.PropertyFont.FontBold = props1.fontBold;
-                            paragraphProperty.PropertyFont.FontColor = new HexColor(ColorTranslator.FromWin32((int)props1.fontColor));
-                            paragraphProperty.PropertyFont.FontItalic = props1.fontItalic;
-                            paragraphProperty.PropertyFont.FontName = props1.fontName;
-                            paragraphProperty.PropertyFont.FontSize = props1.fontSize;
-                            paragraphProperty.PropertyFont.FontStrikeout = props1.fontStrikeout;
-                            paragraphProperty.PropertyFont.FontUnderline = props1.fontUnderline;
-                            paragraphProperty.TextAlignment = props1.horizontalAlignment;
+                            paragraphProperty.PropertyFont.FontBold = paragraphProperties.fontBold;
+                            paragraphProperty.PropertyFont.FontColor = new HexColor(ColorTranslator.FromWin32((int)paragraphProperties.fontColor));
+                            paragraphProperty.PropertyFont.FontItalic = paragraphProperties.fontItalic;
+                            paragraphProperty.PropertyFont.FontName = paragraphProperties.fontName;
+                            paragraphProperty.PropertyFont.FontSize = paragraphProperties.fontSize;
+                            paragraphProperty.PropertyFont.FontStrikeout = paragraphProperties.fontStrikeout;
+                            paragraphProperty.PropertyFont.FontUnderline = paragraphProperties.fontUnderline;
+                            paragraphProperty.TextAlignment = paragraphProperties.horizontalAlignment;
 
                             if (item.Value != 0.0)
                             {
@@ -1333,9 +1333,9 @@ namespace evrilix.ListLabel.Export.Word
                                 paragraphProperty.PropertyFont.Spacing = UnitConverter.RoundToCeiling(item.Value + 0.1); // better scaling when we increase the size
                             }
 
-                            if (props1.verticalAlignment != -1)
+                            if (paragraphProperties.verticalAlignment != -1)
                             {
-                                switch (props1.verticalAlignment)
+                                switch (paragraphProperties.verticalAlignment)
                                 {
                                     case 0:
                                         _configs[job].LastTableCell.VerticalAlignment.AlignmentValue = WordPropertyCellVerticalAlignment.AlignmentValues.Top;
@@ -1351,7 +1351,7 @@ namespace evrilix.ListLabel.Export.Word
                                 }
                             }
 
-                            if (props1.rotation == 90)
+                            if (paragraphProperties.rotation == 90)
                             {
                                 _configs[job].ExportTraceListener.WriteLine("Rotation -> 90");
                                 _configs[job].LastTableCell.TableCellProperties.TextDirection = new TextDirection() { Val = TextDirectionValues.BottomToTopLeftToRight };
@@ -1390,25 +1390,25 @@ namespace evrilix.ListLabel.Export.Word
                     if (_configs.ContainsKey(job))
                     {
 						_configs[job].ExportTraceListener.WriteLine(">>> AddTextToCell");
-                        ParagraphProperties props1 = Marshal.PtrToStructure<ParagraphProperties>(props);
+                        ParagraphProperties paragraphProperties = Marshal.PtrToStructure<ParagraphProperties>(props);
 
                         WordPropertyParagraphs paragraphs = new WordPropertyParagraphs();
 
-                        if (props1.lineSpacingInPt > 0)
+                        if (paragraphProperties.lineSpacingInPt > 0)
                         {
-                            paragraphs.LineSpacingInPoints = props1.lineSpacingInPtFromFontSize + props1.lineSpacingInPt;
+                            paragraphs.LineSpacingInPoints = paragraphProperties.lineSpacingInPtFromFontSize + paragraphProperties.lineSpacingInPt;
                         }
                         else
                         {
-                            paragraphs.LineSpacingInPoints = props1.lineSpacingInPtFromFontSize;
+                            paragraphs.LineSpacingInPoints = paragraphProperties.lineSpacingInPtFromFontSize;
                         }
 
-                        paragraphs.UseAutoModeForLineSpacing = props1.autoModeForLineSpacing;
+                        paragraphs.UseAutoModeForLineSpacing = paragraphProperties.autoModeForLineSpacing;
 
-                        _configs[job].ExportTraceListener.WriteLine("Content: " + props1.content);
+                        _configs[job].ExportTraceListener.WriteLine("Content: " + paragraphProperties.content);
                         _configs[job].ExportTraceListener.WriteLine("LineSpacing: " + paragraphs.LineSpacingInPoints.ToString());
 
-                        string[] strings = props1.content.Split('\n');
+                        string[] strings = paragraphProperties.content.Split('\n');
 						_configs[job].ExportTraceListener.WriteLine("Length: " + strings.Length.ToString());
 
                         for (int i = 0; i < strings.Length; i++)
@@ -1423,18 +1423,18 @@ namespace evrilix.ListLabel.Export.Word
 
                             WordTextParagraph paragraphProperty = new WordTextParagraph();
                             paragraphProperty.Content = WordConverter.RemoveInvalidXmlChars(content == "dummy" ? "" : content);
-                            paragraphProperty.PropertyFont.FontBold = props1.fontBold;
-                            paragraphProperty.PropertyFont.FontColor = new HexColor(ColorTranslator.FromWin32((int)props1.fontColor));
-                            paragraphProperty.PropertyFont.FontItalic = props1.fontItalic;
-                            paragraphProperty.PropertyFont.FontName = props1.fontName;
-                            paragraphProperty.PropertyFont.FontSize = props1.fontSize;
-                            paragraphProperty.PropertyFont.FontStrikeout = props1.fontStrikeout;
-                            paragraphProperty.PropertyFont.FontUnderline = props1.fontUnderline;
-                            paragraphProperty.TextAlignment = props1.horizontalAlignment;
+                            paragraphProperty.PropertyFont.FontBold = paragraphProperties.fontBold;
+                            paragraphProperty.PropertyFont.FontColor = new HexColor(ColorTranslator.FromWin32((int)paragraphProperties.fontColor));
+                            paragraphProperty.PropertyFont.FontItalic = paragraphProperties.fontItalic;
+                            paragraphProperty.PropertyFont.FontName = paragraphProperties.fontName;
+                            paragraphProperty.PropertyFont.FontSize = paragraphProperties.fontSize;
+                            paragraphProperty.PropertyFont.FontStrikeout = paragraphProperties.fontStrikeout;
+                            paragraphProperty.PropertyFont.FontUnderline = paragraphProperties.fontUnderline;
+                            paragraphProperty.TextAlignment = paragraphProperties.horizontalAlignment;
 
-                            if (props1.verticalAlignment != -1)
+                            if (paragraphProperties.verticalAlignment != -1)
                             {
-                                switch (props1.verticalAlignment)
+                                switch (paragraphProperties.verticalAlignment)
                                 {
                                     case 0:
                                         _configs[job].LastTableCell.VerticalAlignment.AlignmentValue = WordPropertyCellVerticalAlignment.AlignmentValues.Top;
@@ -1450,7 +1450,7 @@ namespace evrilix.ListLabel.Export.Word
                                 }
                             }
 
-                            if (props1.rotation == 90)
+                            if (paragraphProperties.rotation == 90)
                             {
                                 _configs[job].ExportTraceListener.WriteLine("Rotation -> 90");
                                 _configs[job].LastTableCell.TableCellProperties.TextDirection = new TextDirection() {Val = TextDirectionValues.BottomToTopLeftToRight};
@@ -1525,26 +1525,26 @@ namespace evrilix.ListLabel.Export.Word
                     {
 						_configs[job].ExportTraceListener.WriteLine(">>> AddImageToCell");
 
-                        ImageProperties props1 = Marshal.PtrToStructure<ImageProperties>(props);
+                        ImageProperties imageProperties = Marshal.PtrToStructure<ImageProperties>(props);
 
                         WordImage image = new WordImage();
 
                         image.Properties.Position.Set(
-                            WordConverter.ConvertToEMUS(props1.left),
-                            WordConverter.ConvertToEMUS(props1.top),
-                            WordConverter.ConvertToEMUS((props1.right - props1.left)),
-                            WordConverter.ConvertToEMUS((props1.bottom - props1.top)));
+                            WordConverter.ConvertToEMUS(imageProperties.left),
+                            WordConverter.ConvertToEMUS(imageProperties.top),
+                            WordConverter.ConvertToEMUS((imageProperties.right - imageProperties.left)),
+                            WordConverter.ConvertToEMUS((imageProperties.bottom - imageProperties.top)));
 
 						_configs[job].ExportTraceListener.WriteLine(image.Properties.Position.ToString());
 
-                        if (props1.borderWeight != 0)
+                        if (imageProperties.borderWeight != 0)
                         {
-                            image.Properties.StrokeWeight = ((props1.borderWeight / 10.0F) * 360000F);
-                            image.Properties.StrokeColor = new HexColor(ColorTranslator.FromWin32((int)props1.borderColor));
+                            image.Properties.StrokeWeight = ((imageProperties.borderWeight / 10.0F) * 360000F);
+                            image.Properties.StrokeColor = new HexColor(ColorTranslator.FromWin32((int)imageProperties.borderColor));
                         }
 
-                        image.Properties.FileName = props1.fileName;
-                        image.Properties.IsGauge = props1.isGauge;
+                        image.Properties.FileName = imageProperties.fileName;
+                        image.Properties.IsGauge = imageProperties.isGauge;
                         image.InTable = true;
                         image.Properties.MainDocumentPart = _configs[job].Document.GetDocumentPart();
 
@@ -1611,35 +1611,35 @@ namespace evrilix.ListLabel.Export.Word
                         if (File.Exists(fileName))
                         {
 							_configs[job].ExportTraceListener.WriteLine(">>> AddRtfText");
-                            RectProperties props1 = Marshal.PtrToStructure<RectProperties>(props);
-                            CheckPageNumber(job, props1.pageNo);
+                            RectProperties rectProperties = Marshal.PtrToStructure<RectProperties>(props);
+                            CheckPageNumber(job, rectProperties.pageNo);
 
                             WordTextArea area = new WordTextArea();
 
                             area.Properties.Position.Set(
-                                WordConverter.ConvertToEMUS(props1.left),
-                                WordConverter.ConvertToEMUS(props1.top),
-                                WordConverter.ConvertToEMUS((props1.right - props1.left)),
-                                WordConverter.ConvertToEMUS((props1.bottom - props1.top)));
+                                WordConverter.ConvertToEMUS(rectProperties.left),
+                                WordConverter.ConvertToEMUS(rectProperties.top),
+                                WordConverter.ConvertToEMUS((rectProperties.right - rectProperties.left)),
+                                WordConverter.ConvertToEMUS((rectProperties.bottom - rectProperties.top)));
 
 							_configs[job].ExportTraceListener.WriteLine(area.Properties.Position.ToString());
 
-                            var col = ColorTranslator.FromWin32((int)props1.borderColorLeft);
+                            var col = ColorTranslator.FromWin32((int)rectProperties.borderColorLeft);
                             area.Properties.StrokeColor.Set(col.R, col.G, col.B);
-                            area.Properties.StrokeWeight = ((props1.borderWeightLeft / 10.0F) * 360000F);
+                            area.Properties.StrokeWeight = ((rectProperties.borderWeightLeft / 10.0F) * 360000F);
 
-                            area.Properties.FillType = props1.fillPattern;
-                            switch (props1.fillPattern)
+                            area.Properties.FillType = rectProperties.fillPattern;
+                            switch (rectProperties.fillPattern)
                             {
                                 case 1: //solid
                                     area.Properties.PropertyFill.FillType = FillTypeValues.Solid;
-                                    area.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)props1.backgroundFillPatternColor));
+                                    area.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)rectProperties.backgroundFillPatternColor));
                                     break;
                                 case 2: // Vertical pattern
                                 case 3: // Horizontal pattern
                                     area.Properties.PropertyFill.FillType = FillTypeValues.GradientHorizontal;
-                                    area.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)props1.backgroundFillPatternColor));
-                                    area.Properties.PropertyFill.FillColor2 = new HexColor(ColorTranslator.FromWin32((int)props1.foregroundFillPatternColor));
+                                    area.Properties.PropertyFill.FillColor = new HexColor(ColorTranslator.FromWin32((int)rectProperties.backgroundFillPatternColor));
+                                    area.Properties.PropertyFill.FillColor2 = new HexColor(ColorTranslator.FromWin32((int)rectProperties.foregroundFillPatternColor));
                                     break;
                                 default:
                                     break;
