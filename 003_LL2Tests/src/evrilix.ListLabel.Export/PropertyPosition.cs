@@ -49,9 +49,9 @@ namespace evrilix.ListLabel.Export
             return _height;
         }
 
-        public string GetPostionAsString()
+        public string GetPositionAsString()
         {
-            return GetPostionAsString(_left, _top, _width, _height, _rotation);
+            return GetPositionAsString(_left, _top, _width, _height, _rotation);
         }
 
         public void Set(double left, double top, double width, double height)
@@ -67,7 +67,7 @@ namespace evrilix.ListLabel.Export
             this._rotation = rotation;
         }
 
-        public static string GetPostionAsString(double left, double top, double width, double height, double rotation)
+        public static string GetPositionAsString(double left, double top, double width, double height, double rotation)
         {
             return String.Format("position:absolute;margin-left:{0} pt;margin-top:{1} pt;width:{2} pt;height:{3} pt;rotation:{4};mso-position-horizontal:absolute;mso-position-horizontal-relative:page;mso-position-vertical:absolute;mso-position-vertical-relative:page", UnitConverter.MillimeterToPoint(left).ToString().Replace(',', '.'), UnitConverter.MillimeterToPoint(top).ToString().Replace(',', '.'), UnitConverter.MillimeterToPoint(width).ToString().Replace(',', '.'), UnitConverter.MillimeterToPoint(height).ToString().Replace(',', '.'), rotation.ToString().Replace(',', '.'));
         }
