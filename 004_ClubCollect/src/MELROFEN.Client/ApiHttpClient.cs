@@ -40,7 +40,6 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<RegisterProductResponse> RegisterProductAsync(RegisterProductRequest request)
         {
-            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string _webApiKey = "<API_KEY>";
 
             var content = new StringContent(JsonConvert.SerializeObject(request), Encoding.UTF8, "application/json");
@@ -66,8 +65,6 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<AuthenticateResponse> AuthenticateAsync(string username, string apikey)
         {
-            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
-
             var request = new AuthenticateRequest
             {
                 Username = username,

@@ -41,7 +41,7 @@ namespace MELROFEN.Client
                     {
                         if (_client == null)
                         {
-                            _client = new HttpClient();
+                            _client = new HttpClient() { BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute) };
                         }
                     }
                 }

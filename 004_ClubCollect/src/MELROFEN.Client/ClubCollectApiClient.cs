@@ -23,7 +23,6 @@ namespace MELROFEN.Client
 
         public async Task<AuthenticateResponse> AuthenticateAsync(string username, string apikey)
         {
-            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             var request = new AuthenticateRequest
             {
                 Username = username,
@@ -61,7 +60,6 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<CompanyGetResponse> GetCompanyAsync()
         {
-            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = "api/clubcollect/company";
 
             if (ApiToken == null)
@@ -92,7 +90,6 @@ namespace MELROFEN.Client
         /// <returns><see cref="ImportGetResponse"/></returns>
         public async Task<ImportGetResponse> GetImportAsync(string importId)
         {
-            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = $"api/clubcollect/import/{importId}";
 
             if (ApiToken == null)
@@ -122,7 +119,6 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<ImportPostResponse> PostImportAsync(ImportPostRequest newimport)
         {
-            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = $"api/clubcollect/import";
 
             if (ApiToken == null)
@@ -154,7 +150,6 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<HttpResponseMessage> DeleteImportAsync(string importId)
         {
-            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = $"api/clubcollect/import?importid={importId}";
 
             if (ApiToken == null)
@@ -176,7 +171,6 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<InvoiceGetResponse> GetInvoiceAsync(string invoiceId)
         {
-            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = $"api/clubcollect/invoice/{invoiceId}";
 
             if (ApiToken == null)
@@ -207,7 +201,6 @@ namespace MELROFEN.Client
         /// <returns></returns>
         public async Task<InvoicePostResponse> PostInvoiceAsync(InvoicePostRequest newinvoice)
         {
-            if (Client.BaseAddress == null) Client.BaseAddress = new Uri(ApiBaseAddress, UriKind.Absolute);
             string route = $"api/clubcollect/invoice";
 
             if (ApiToken == null)
